@@ -13,29 +13,8 @@ namespace ElroTix
     /// Sale entry form. generateInvoice reads its text boxes, labels and grid directly when
     /// building the PDF.
     /// </summary>
-    public class FormSale : System.Windows.Forms.Form
+    public partial class FormSale : System.Windows.Forms.Form
     {
-        public TextBox txtGst;
-        public TextBox txtbName;
-        public TextBox txtbAddress;
-        public TextBox txtDrnm;
-        internal DataGridView dgvSales;
-        internal Label lblGdTotal;
-        internal TextBox txtbTtlDsc;
-        internal Label lblTax;
-        internal Label lblTotal;
-        internal Label lblAmntWord;
-        /// <summary>
-        /// Cells["hsnCode"] and Cells["batchNo"] look up the grid column's Name property, not these
-        /// field names. The two must stay in step.
-        /// </summary>
-        private DataGridViewTextBoxColumn hsnCode;
-        private DataGridViewTextBoxColumn batchNo;
-        /// <summary>
-        /// Printed unchanged on the Bill Date line. It must be set before generateInvoice runs.
-        /// </summary>
-        public string saleDate;
-
         // This will create the invoice by PDF mode
         private void generateInvoice(String fileName, String invoiceNo, String payRef, String bankName, String paidAmnt, String dueAmnt)
         {

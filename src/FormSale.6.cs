@@ -1,6 +1,3 @@
-using BeltaRen_PharmaSoft.Classes;
-using BeltaRen_PharmaSoft.Forms;
-using BeltaRen_PharmaSoft.Models;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using System;

@@ -12,64 +12,6 @@ namespace ElroTix
 {
     public partial class FormSale : Form
     {
-        #region Declaration
-        private IContainer components;
-        public TextBox txtGst;
-        internal TextBox txtbContact;
-        public TextBox txtbName;
-        internal TextBox txtbInvoice;
-        public TextBox txtbAddress;
-        public TextBox txtDrnm;
-        internal DateTimePicker dtpDate;
-        internal Label lblInvoice;
-        internal LinkLabel lnklblRelateds;
-        internal Label lblStkId;
-        internal Label lblProdId;
-        internal Panel panelRetail;
-        internal TextBox txtbRetailStock;
-        internal ComboBox cmbRtlCat;
-        internal TextBox txtbRtlQty;
-        internal TextBox txtbTStock;
-        internal TextBox txtbCurrentStock;
-        internal ComboBox cmbProdCat;
-        internal TextBox txtbProdQuan;
-        internal DataGridView dgvTax;
-        internal DataGridView dgvSales;
-        internal Button btnAdd;
-        public TextBox txtbExpiry;
-        public TextBox txtbMfgDate;
-        internal TextBox txtbHsn;
-        internal TextBox txtbUnit;
-        internal TextBox txtbDiscount;
-        internal TextBox txtbGstpercent;
-        internal TextBox txtbRack;
-        internal TextBox txtbBatch;
-        internal TextBox txtCmpnyNm;
-        internal TextBox txtbSaleRate;
-        internal TextBox txtbMrp;
-        internal TextBox txtbProdName;
-        internal Label lblGdTotal;
-        internal TextBox txtbTtlDsc;
-        internal Label lblTax;
-        internal Label lblTotal;
-        internal Button btnSave;
-        internal Label lblAmntWord;
-        private DataGridViewTextBoxColumn prodId;
-        private DataGridViewTextBoxColumn expDate;
-        private DataGridViewTextBoxColumn taxIds;
-        private DataGridViewTextBoxColumn itemStock;
-        private DataGridViewTextBoxColumn hsnCode;
-        private DataGridViewTextBoxColumn stockId;
-        private DataGridViewTextBoxColumn batchNo;
-        private ToolStripMenuItem editToolStripMenuItem;
-        private ToolStripMenuItem deleteToolStripMenuItem;
-        internal ComboBox cmbGstType;
-        public bool invoiceUpdate;
-        public string genericName;
-        #region Global Declaration
-      
-        #endregion
-        #endregion
         #region Button Events
         /// <summary>
         /// Copies the selected sale row back into the edit fields. Cells used: 15 stock id, 1 name,
