@@ -74,8 +74,8 @@ namespace ElroTix
                     cmbRtlCat.Items.Add(dr["itemSubType"].ToString());
                     txtbUnit.Text = dr["itemUnit"].ToString();
                     txtbRack.Text = dr["rackNo"].ToString();
-                    txtbMfgDate.Text = dr["expDate"].ToString();
-                    txtbExpiry.Text = dr["mfgDate"].ToString();
+                    txtbMfgDate.Text = dr["mfgDate"].ToString();
+                    txtbExpiry.Text = dr["expDate"].ToString();
                     // itemUnit must be integer text or Convert.ToInt32 throws.
                     unitQty = Convert.ToInt32(dr["itemUnit"].ToString());
                 }
