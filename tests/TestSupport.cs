@@ -1,0 +1,123 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BeltaRen_AllinOne;
+using ElroTix;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    /// <summary>
+    /// Gives each test a new database in a folder of its own, created by the start's own code,
+    /// and puts the database settings back afterwards.
+    /// </summary>
+    public class DatabaseTest : IDisposable
+    {
+        protected readonly string folder = Path.Combine(Path.GetTempPath(), "elrotix-test-" + Guid.NewGuid().ToString("N"));
+        readonly string oldPath = DatabaseInformation.getDatabasePath();
+        readonly string oldHost = DatabaseInformation.gethostAddress();
+        readonly string oldConnection = DatabaseInformation.getConnectionString();
+
+        public DatabaseTest()
+        {
+            Directory.CreateDirectory(folder);
+            useFolder(folder);
+            try { Program.openDatabase(); }
+            catch { Dispose(); throw; }
+        }
+
+        protected static void useFolder(string path)
+        {
+            DatabaseInformation.setDatabasePath(path);
+            DatabaseInformation.setHostAddress("");
+            DatabaseInformation.setConnectionString("Data Source=" + path + @"\CPMSR.sl3;Version=3;Password=YOUR_DB_PASSWORD;");
+        }
+
+        public void Dispose()
+        {
+            DatabaseInformation.setDatabasePath(oldPath);
+            DatabaseInformation.setHostAddress(oldHost == "Blank" ? "" : oldHost);
+            DatabaseInformation.setConnectionString(oldConnection);
+            SQLiteConnection.ClearAllPools();
+            try { Directory.Delete(folder, true); } catch (IOException) { }
+        }
+
+        /// <summary>Runs SQL with its values as @p0, @p1, ... and returns the first column of each row.</summary>
+        protected static List<string> Query(string sql, params object[] values)
+        {
+            using (SQLiteConnection con = ConnectionClass.sqliteConnection())
+            {
+                con.Open();
+                SQLiteCommand cmd = con.CreateCommand();
+                cmd.CommandText = sql;
+                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                List<string> rows = new List<string>();
+                using (SQLiteDataReader reader = cmd.ExecuteReader())
+                    while (reader.Read()) rows.Add(reader[0].ToString());
+                return rows;
+            }
+        }
+
+        protected static void Execute(string sql, params object[] values)
+        {
+            Query(sql, values);
+        }
+
+        /// <summary>Calls a form's own handler, as its control would.</summary>
+        protected static object Call(object target, string method, params object[] args)
+        {
+            MethodInfo m = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            try { return m.Invoke(target, args); }
+            catch (TargetInvocationException e) { throw e.InnerException; }
+        }
+
+        protected static T Get<T>(object target, string field)
+        {
+            return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+    }
+
+    /// <summary>
+    /// Answers the windows that an action opens modally: message boxes (their texts are returned,
+    /// and each is answered by onMessage, Yes/OK by default) and dialogs (passed to onDialog, or
+    /// closed).
+    /// </summary>
+    static class Dialogs
+    {
+        static readonly FieldInfo messageText = typeof(Form).Assembly.GetType("System.Windows.Forms.MessageBox+MessageBoxForm").GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+
+        public static List<string> Run(Action action, Action<Form> onDialog = null, Func<string, DialogResult> onMessage = null)
+        {
+            List<string> messages = new List<string>();
+            HashSet<Form> answered = new HashSet<Form>();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                answered.RemoveWhere(f => !f.Visible);
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!form.Visible || !form.Modal || answered.Contains(form)) continue;
+                    answered.Add(form);
+                    if (form.GetType() == messageText.DeclaringType)
+                    {
+                        string text = (string)messageText.GetValue(form);
+                        messages.Add(text);
+                        form.DialogResult = onMessage == null ? DialogResult.Yes : onMessage(text);
+                    }
+                    else if (onDialog != null) onDialog(form);
+                    else form.Close();
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return messages;
+        }
+    }
+}
