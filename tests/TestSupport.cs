@@ -121,3 +121,61 @@ namespace Tests
         }
     }
 }
+
+namespace Tests
+{
+    /// <summary>
+    /// A database with the sample stock and the taxes CGST 6 and SGST 6, and the sale form opened
+    /// the way the main window opens it.
+    /// </summary>
+    public class SaleTest : DatabaseTest
+    {
+        protected readonly FormSale sale;
+
+        public SaleTest()
+        {
+            SampleStock.load();
+            Execute("insert into taxSetting (taxName, taxPercent) values ('CGST', '6'), ('SGST', '6')");
+            sale = new FormSale();
+            sale.InvoiceGenerate();
+            sale.getProductList();
+            sale.getTaxDetails();
+            sale.Show();
+        }
+
+        public new void Dispose()
+        {
+            sale.Close();
+            base.Dispose();
+        }
+
+        protected List<string> ChooseProduct(string name)
+        {
+            sale.txtbProdName.Text = name;
+            return Dialogs.Run(() => Call(sale, "txtbProdName_KeyDown", null, new KeyEventArgs(Keys.Enter)));
+        }
+
+        protected void ChooseTax(int row, string name)
+        {
+            sale.dgvTax.CurrentCell = sale.dgvTax.Rows[row].Cells[0];
+            sale.dgvTax.CurrentCell.Value = name;
+            Call(sale, "dgvTax_CellEndEdit", null, new DataGridViewCellEventArgs(0, row));
+        }
+
+        /// <summary>Types the quantities as a user would and presses Add, answering every dialog.</summary>
+        protected List<string> AddLine(string packs, string loose = "0", Action<Form> onDialog = null)
+        {
+            return Dialogs.Run(() =>
+            {
+                sale.txtbProdQuan.Text = packs;
+                sale.txtbRtlQty.Text = loose;
+                sale.btnAdd.PerformClick();
+            }, onDialog);
+        }
+
+        protected List<string> Line(int row)
+        {
+            return sale.dgvSales.Rows[row].Cells.Cast<DataGridViewCell>().Select(c => c.Value.ToString()).ToList();
+        }
+    }
+}
