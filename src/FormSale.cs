@@ -479,6 +479,8 @@ namespace ElroTix
                 row.Cells[2].Value = " ";
             }
             btnMoreStock.Enabled = false;
+            // The batch split belongs to the line just finished; the next line starts without one.
+            moreStock.dgvMoreStock.Rows.Clear();
             Application.DoEvents();
         }
         /// <summary>
