@@ -492,7 +492,7 @@ namespace ElroTix
         {
             var beforeFloatingPoint = (int)Math.Floor(doubleNumber);
             String beforeFloatingPointStr = NumberToWords(beforeFloatingPoint) ?? "";
-            var afterFloatingPointStr = SmallNumberToWord((int)((doubleNumber - beforeFloatingPoint) * 100), "") + " " + globalVar.curName;
+            var afterFloatingPointStr = SmallNumberToWord((int)(((decimal)doubleNumber - beforeFloatingPoint) * 100), "") + " " + globalVar.curName;
 
             return beforeFloatingPointStr + " point " + afterFloatingPointStr;
         }
