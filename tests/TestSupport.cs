@@ -39,7 +39,7 @@ namespace Tests
             DatabaseInformation.setConnectionString("Data Source=" + path + @"\CPMSR.sl3;Version=3;Password=YOUR_DB_PASSWORD;");
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             DatabaseInformation.setDatabasePath(oldPath);
             DatabaseInformation.setHostAddress(oldHost == "Blank" ? "" : oldHost);
@@ -143,7 +143,7 @@ namespace Tests
             sale.Show();
         }
 
-        public new void Dispose()
+        public override void Dispose()
         {
             sale.Close();
             base.Dispose();
