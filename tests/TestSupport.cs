@@ -32,6 +32,9 @@ namespace Tests
             catch { Dispose(); throw; }
         }
 
+        /// <summary>The program's report folder: the temp folder named after its product.</summary>
+        protected static readonly string reportFolder = Path.GetTempPath() + typeof(FormSale).Assembly.GetCustomAttribute<AssemblyProductAttribute>().Product;
+
         protected static void useFolder(string path)
         {
             DatabaseInformation.setDatabasePath(path);
@@ -67,6 +70,15 @@ namespace Tests
         protected static void Execute(string sql, params object[] values)
         {
             Query(sql, values);
+        }
+
+        /// <summary>The text of a PDF file in reading order, with all white space taken out.</summary>
+        protected static string PdfText(string file)
+        {
+            System.Diagnostics.Process process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "-raw \"" + file + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+            string text = process.StandardOutput.ReadToEnd();
+            process.WaitForExit();
+            return System.Text.RegularExpressions.Regex.Replace(text, @"\s+", "");
         }
 
         /// <summary>Calls a form's own handler, as its control would.</summary>
@@ -171,6 +183,20 @@ namespace Tests
                 sale.txtbRtlQty.Text = loose;
                 sale.btnAdd.PerformClick();
             }, onDialog);
+        }
+
+        /// <summary>Answers the payment window as a user would: the paid amount (unless it is fixed), mode, reference and bank, then Pay.</summary>
+        protected static Action<Form> Pay(string paid, string mode = "Cash", string reference = "", string bank = "")
+        {
+            return form =>
+            {
+                FormPayment payment = (FormPayment)form;
+                if (!payment.txtbPaid.ReadOnly) payment.txtbPaid.Text = paid;
+                payment.cmbMode.Text = mode;
+                payment.txtbRef.Text = reference;
+                payment.txtbBank.Text = bank;
+                payment.btnPay.PerformClick();
+            };
         }
 
         protected List<string> Line(int row)
