@@ -107,7 +107,7 @@ namespace Tests
         public static List<string> Run(Action action, Action<Form> onDialog = null, Func<string, DialogResult> onMessage = null)
         {
             List<string> messages = new List<string>();
-            HashSet<Form> answered = new HashSet<Form>();
+            HashSet<Form> answered = new HashSet<Form>(), dialogs = new HashSet<Form>();
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (sender, e) =>
             {
@@ -116,6 +116,7 @@ namespace Tests
                 {
                     if (!form.Visible || !form.Modal || answered.Contains(form)) continue;
                     answered.Add(form);
+                    dialogs.Add(form);
                     if (form.GetType() == messageText.DeclaringType)
                     {
                         string text = (string)messageText.GetValue(form);
@@ -129,6 +130,9 @@ namespace Tests
             timer.Start();
             try { action(); }
             finally { timer.Stop(); timer.Dispose(); }
+            // Under Mono a closed dialog that still names its owner lays the owner out again when it
+            // is finalized, after the test's fonts are gone.
+            foreach (Form dialog in dialogs) dialog.Owner = null;
             return messages;
         }
     }
