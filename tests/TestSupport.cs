@@ -20,9 +20,11 @@ namespace Tests
     public class DatabaseTest : IDisposable
     {
         protected readonly string folder = Path.Combine(Path.GetTempPath(), "elrotix-test-" + Guid.NewGuid().ToString("N"));
-        readonly string oldPath = DatabaseInformation.getDatabasePath();
-        readonly string oldHost = DatabaseInformation.gethostAddress();
-        readonly string oldConnection = DatabaseInformation.getConnectionString();
+        static readonly string product = typeof(FormSale).Assembly.GetCustomAttribute<AssemblyProductAttribute>().Product;
+
+        // The user's database settings, put back as they were (or removed again) after the test.
+        static readonly string settingsFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), product, "database.settings");
+        readonly byte[] oldSettings = File.Exists(settingsFile) ? File.ReadAllBytes(settingsFile) : null;
 
         public DatabaseTest()
         {
@@ -33,7 +35,7 @@ namespace Tests
         }
 
         /// <summary>The program's report folder: the temp folder named after its product.</summary>
-        protected static readonly string reportFolder = Path.GetTempPath() + typeof(FormSale).Assembly.GetCustomAttribute<AssemblyProductAttribute>().Product;
+        protected static readonly string reportFolder = Path.GetTempPath() + product;
 
         protected static void useFolder(string path)
         {
@@ -44,9 +46,8 @@ namespace Tests
 
         public virtual void Dispose()
         {
-            DatabaseInformation.setDatabasePath(oldPath);
-            DatabaseInformation.setHostAddress(oldHost == "Blank" ? "" : oldHost);
-            DatabaseInformation.setConnectionString(oldConnection);
+            if (oldSettings != null) File.WriteAllBytes(settingsFile, oldSettings);
+            else File.Delete(settingsFile);
             SQLiteConnection.ClearAllPools();
             try { Directory.Delete(folder, true); } catch (IOException) { }
         }
