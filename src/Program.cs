@@ -33,15 +33,13 @@ namespace ElroTix
         /// </summary>
         public static void openDatabase()
         {
-            bool newDatabase = !File.Exists(DatabaseInformation.getDatabasePath() + @"\CPMSR.sl3");
+            if (!File.Exists(DatabaseInformation.getDatabasePath() + @"\CPMSR.sl3"))
+            {
+                runSqlFile("schema.sql");
+            }
             SQLiteConnection con = ConnectionClass.sqliteConnection();
             con.Open();
             SQLiteCommand sqlcmnd = con.CreateCommand();
-            if (newDatabase)
-            {
-                sqlcmnd.CommandText = File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "schema.sql"));
-                sqlcmnd.ExecuteNonQuery();
-            }
             sqlcmnd.CommandText = "select * from generalSettings";
             SQLiteDataReader sqldr = sqlcmnd.ExecuteReader();
             while (sqldr.Read())
@@ -56,6 +54,19 @@ namespace ElroTix
                 globalVar.backupHour = Convert.ToInt32(sqldr["backupHour"].ToString());
             }
             sqldr.Close();
+            con.Close();
+        }
+
+        /// <summary>
+        /// Runs the SQL of a file that ships beside the program against the database.
+        /// </summary>
+        public static void runSqlFile(string fileName)
+        {
+            SQLiteConnection con = ConnectionClass.sqliteConnection();
+            con.Open();
+            SQLiteCommand sqlcmnd = con.CreateCommand();
+            sqlcmnd.CommandText = File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), fileName));
+            sqlcmnd.ExecuteNonQuery();
             con.Close();
         }
     }

@@ -24,7 +24,7 @@ namespace Tests
             foreach (string[] s in sales)
             {
                 Execute("insert into salesInfo (saleId, custId, saleDate, grandTotal, paidAmnt) values (@p0, @p1, @p2, @p3, @p4)", s[0], s[1], s[2], s[3], s[4]);
-                Execute("insert into salesDetails (saleId, stockId) values (@p0, @p1)", s[0], s[2 + 4]);
+                Execute("insert into salesDetails (saleId, stockId) values (@p0, @p1)", s[0], s[6]);
                 Execute("insert into paymentDetails (inviceNo, payAmount, payDate, payType, payMode, transType) values (@p0, @p1, @p2, 'Sale', @p3, 'Credit')", s[0], s[4], s[2], s[5]);
             }
             Execute("insert into paymentDetails (inviceNo, payAmount, payDate, payType, payMode, transType) values ('S2', '20', '01/01/2026', 'Sale', 'Cash', 'Debit')");
