@@ -36,7 +36,7 @@ namespace ElroTix
 
         private void saleToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormSale frm = new FormSale();
+            using FormSale frm = new FormSale();
             frm.InvoiceGenerate();
             frm.getProductList();
             frm.getTaxDetails();
@@ -45,42 +45,42 @@ namespace ElroTix
 
         private void salesLedgerToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            new FormSalesLedger().ShowDialog(this);
+            using (FormSalesLedger frm = new FormSalesLedger()) frm.ShowDialog(this);
         }
 
         private void generalLedgerToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            new FormGeneralLedger().ShowDialog(this);
+            using (FormGeneralLedger frm = new FormGeneralLedger()) frm.ShowDialog(this);
         }
 
         private void collectionReportToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            new FormCollectionReport().ShowDialog(this);
+            using (FormCollectionReport frm = new FormCollectionReport()) frm.ShowDialog(this);
         }
 
         private void gstr1ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            new FormGstr1().ShowDialog(this);
+            using (FormGstr1 frm = new FormGstr1()) frm.ShowDialog(this);
         }
 
         private void gstr2ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            new FormGstr2().ShowDialog(this);
+            using (FormGstr2 frm = new FormGstr2()) frm.ShowDialog(this);
         }
 
         private void gstr3BToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            new FormGstr3B().ShowDialog(this);
+            using (FormGstr3B frm = new FormGstr3B()) frm.ShowDialog(this);
         }
 
         private void databaseSettingToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            new FormDatabseSetting().ShowDialog(this);
+            using (FormDatabseSetting frm = new FormDatabseSetting()) frm.ShowDialog(this);
         }
 
         private void generalSettingToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            new FormGeneralSetting().ShowDialog(this);
+            using (FormGeneralSetting frm = new FormGeneralSetting()) frm.ShowDialog(this);
         }
 
         /// <summary>

@@ -248,7 +248,7 @@ namespace ElroTix
 
         private void lnkLblTax_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            FormTaxSetting ftxsc = new FormTaxSetting();
+            using FormTaxSetting ftxsc = new FormTaxSetting();
             ftxsc.dgvTax.RowsDefaultCellStyle.BackColor = Color.AntiqueWhite;
             ftxsc.dgvTax.AlternatingRowsDefaultCellStyle.BackColor = Color.FromArgb(255, 255, 255);
             SQLiteConnection sqlite_conn = ConnectionClass.sqliteConnection();
@@ -278,7 +278,7 @@ namespace ElroTix
             // Without a composition, or with "N.A", no substitute search is made.
             if (genericName != "" && genericName != "N.A")
             {
-                FormRelatedProducts frpsc = new FormRelatedProducts();
+                using FormRelatedProducts frpsc = new FormRelatedProducts();
                 frpsc.dgvMoreStock.RowsDefaultCellStyle.BackColor = Color.AntiqueWhite;
                 frpsc.dgvMoreStock.AlternatingRowsDefaultCellStyle.BackColor = Color.FromArgb(255, 255, 255);
                 SQLiteConnection sqlite_conn = ConnectionClass.sqliteConnection();
@@ -354,7 +354,7 @@ namespace ElroTix
             SQLiteCommand sqlite_cmd = sqlite_conn.CreateCommand();
             sqlite_cmd.CommandText = "select * from productSetting";
             SQLiteDataReader drU = sqlite_cmd.ExecuteReader();
-            FormProductSetting fpsc = new FormProductSetting();
+            using FormProductSetting fpsc = new FormProductSetting();
             if (drU.HasRows)
             {
                 while (drU.Read())

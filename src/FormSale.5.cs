@@ -98,7 +98,7 @@ namespace ElroTix
                 string payAmount = "", payMode = "", payRef = "", bankName = "", paidDue = "";
                 if (invoiceUpdate == false)
                 {
-                    FormPayment frm = new FormPayment();
+                    using FormPayment frm = new FormPayment();
                     frm.directPayment = true;
                     frm.cmbType.Text = "Sale";
                     frm.cmbType.Enabled = false;
@@ -169,7 +169,7 @@ namespace ElroTix
                     if (globalVar.printerName == "")
                     {
                         MessageBox.Show("Please select your printer and paper.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                        FormGeneralSetting frmSetting = new FormGeneralSetting();
+                        using FormGeneralSetting frmSetting = new FormGeneralSetting();
                         frmSetting.ShowDialog();
                     }
                     if (globalVar.printerName != "")
@@ -286,7 +286,7 @@ namespace ElroTix
                     // total opens no dialog, leaving payAmount at the stored paid figure.
                     if (Convert.ToDouble(lblGdTotal.Text) > paidAmount)
                     {
-                        FormPayment frm = new FormPayment();
+                        using FormPayment frm = new FormPayment();
                         frm.txtbInvoice.Text = txtbInvoice.Text;
                         frm.directPayment = true;
                         frm.cmbType.Text = "Sale";
@@ -326,7 +326,7 @@ namespace ElroTix
                     }
                     else if (Convert.ToDouble(lblGdTotal.Text) < paidAmount)
                     {
-                        FormPayment frm = new FormPayment();
+                        using FormPayment frm = new FormPayment();
                         frm.txtbInvoice.Text = txtbInvoice.Text;
                         frm.directPayment = true;
                         frm.cmbType.Text = "Sale";
@@ -471,7 +471,7 @@ namespace ElroTix
                         if (globalVar.printerName == "")
                         {
                             MessageBox.Show("Please select your printer and paper.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                            FormGeneralSetting frmSetting = new FormGeneralSetting();
+                            using FormGeneralSetting frmSetting = new FormGeneralSetting();
                             frmSetting.ShowDialog();
                         }
                         if (globalVar.printerName != "")

@@ -278,7 +278,7 @@ namespace ElroTix
 
         private void lnklblAdd_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            FormAddCustomer frmCustomer = new FormAddCustomer();
+            using FormAddCustomer frmCustomer = new FormAddCustomer();
             frmCustomer.dgvCustomer.RowsDefaultCellStyle.BackColor = Color.AntiqueWhite;
             frmCustomer.dgvCustomer.AlternatingRowsDefaultCellStyle.BackColor = Color.FromArgb(255, 255, 255);
             frmCustomer.generateCustId();

@@ -113,14 +113,15 @@ namespace Tests
         public void RelatedsOffersTheNearestExpiringSubstituteAndLoadsTheChoice()
         {
             ChooseProduct("PARACETAMOL 500 TAB");
-            FormRelatedProducts shown = null;
+            List<string> offered = null;
             Dialogs.Run(() => Call(sale, "lnklblRelateds_LinkClicked", null, null), form =>
             {
-                shown = (FormRelatedProducts)form;
+                FormRelatedProducts shown = (FormRelatedProducts)form;
+                offered = shown.dgvMoreStock.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value.ToString()).ToList();
                 shown.dgvMoreStock.CurrentCell = shown.dgvMoreStock.Rows[0].Cells[1];
                 Call(shown, "dgvMoreStock_KeyDown", null, new KeyEventArgs(Keys.Enter));
             });
-            Assert.Equal(new[] { "1", "FEVERCARE 500 TAB", "6 STRIP & 3 TAB" }, shown.dgvMoreStock.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value.ToString()));
+            Assert.Equal(new[] { "1", "FEVERCARE 500 TAB", "6 STRIP & 3 TAB" }, offered);
             Assert.Equal("FEVERCARE 500 TAB", sale.txtbProdName.Text);
             Assert.Equal("F201", sale.txtbBatch.Text);
         }

@@ -81,6 +81,30 @@ namespace Tests
         }
 
         [Fact]
+        public void AddCustomerAndPaymentWindowsAreDisposedOnceClosed()
+        {
+            List<Form> shown = new List<Form>();
+            List<string> messages = new List<string>();
+            Dialogs.Run(() => Call(sale, "lnklblAdd_LinkClicked", null, null), form =>
+            {
+                shown.Add(form);
+                messages.AddRange(Dialogs.Run(() => ((FormAddCustomer)form).btnAdd.PerformClick()));
+                form.Close();
+            });
+            sale.txtbName.Text = "RAVI";
+            addLines();
+            save(form =>
+            {
+                shown.Add(form);
+                messages.AddRange(Dialogs.Run(() => ((FormPayment)form).btnPay.PerformClick()));
+                Pay("1")(form);
+            });
+            Assert.Equal(new[] { "Please enter the customer name.", "Please enter the paid amount." }, messages);
+            Assert.Equal(new[] { "FormAddCustomer", "FormPayment" }, shown.Select(form => form.GetType().Name));
+            Assert.All(shown, form => Assert.True(form.IsDisposed));
+        }
+
+        [Fact]
         public void SaveRefusesAnEmptyInvoiceNameOrGridAndAGstinWithoutType()
         {
             // Save is disabled while the grid is empty; its handler still makes each check.

@@ -99,7 +99,8 @@ namespace Tests
     /// <summary>
     /// Answers the windows that an action opens modally: message boxes (their texts are returned,
     /// and each is answered by onMessage, Yes/OK by default) and dialogs (passed to onDialog, or
-    /// closed).
+    /// closed). Owners are left as they are: the program disposes the dialogs it opens, and each
+    /// test disposes the forms it creates itself.
     /// </summary>
     static class Dialogs
     {
@@ -108,7 +109,7 @@ namespace Tests
         public static List<string> Run(Action action, Action<Form> onDialog = null, Func<string, DialogResult> onMessage = null)
         {
             List<string> messages = new List<string>();
-            HashSet<Form> answered = new HashSet<Form>(), dialogs = new HashSet<Form>();
+            HashSet<Form> answered = new HashSet<Form>();
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (sender, e) =>
             {
@@ -117,7 +118,6 @@ namespace Tests
                 {
                     if (!form.Visible || !form.Modal || answered.Contains(form)) continue;
                     answered.Add(form);
-                    dialogs.Add(form);
                     if (form.GetType() == messageText.DeclaringType)
                     {
                         string text = (string)messageText.GetValue(form);
@@ -131,9 +131,6 @@ namespace Tests
             timer.Start();
             try { action(); }
             finally { timer.Stop(); timer.Dispose(); }
-            // Under Mono a closed dialog that still names its owner lays the owner out again when it
-            // is finalized, after the test's fonts are gone.
-            foreach (Form dialog in dialogs) dialog.Owner = null;
             return messages;
         }
     }
