@@ -195,6 +195,7 @@ namespace Tests
             Assert.Equal(new[] { "200|Credit", "50|Credit" }, Query("select payAmount || '|' || transType from paymentDetails where inviceNo=@p0 order by paymentId", invoice));
             Assert.Equal(new[] { "307.40|250" }, Query("select grandTotal || '|' || paidAmnt from salesInfo where saleId=@p0", invoice));
             Assert.Equal(new[] { "stk1", "stk4", "stk5" }, Query("select stockId from salesDetails where saleId=@p0 order by stockId", invoice));
+            Assert.Equal(new[] { "cust1|cust1" }, Query("select customerDetails.custId || '|' || salesInfo.custId from customerDetails, salesInfo where saleId=@p0", invoice));
             Assert.Equal(new[] { "5|3" }, Query("select itemStock || '|' || rtlStock from stockDetails where stockId='stk4'"));
         }
 
