@@ -340,6 +340,7 @@ namespace ElroTix
                     while (reader.Read())
                     {
                         custId = reader["custId"].ToString();
+                        custExist = true;
                         txtbContact.Text = reader["custContact"].ToString();
                         txtbName.Text = reader["custName"].ToString();
                         txtbAddress.Text = reader["custAddress"].ToString();
