@@ -53,7 +53,7 @@ namespace Tests
                 Assert.Contains("2S2FEVERCARE500TABCard200.00150", text);
                 Assert.DoesNotContain("S0", text);
                 Assert.DoesNotContain("S3", text);
-                Assert.Contains("CurrentBalance:250300ClosingBalance:50", text);
+                Assert.Contains("CurrentBalance:300250ClosingBalance:50", text);
                 Assert.Contains("www.", text);
             }
         }
@@ -67,7 +67,7 @@ namespace Tests
                 Assert.StartsWith("GeneralLedgerFrom:31/12/2025To:01/01/2026", text);
                 Assert.Contains("131/12/2025ASHAS1Sale100.000.00231/12/2025CashAccountS1Payment0.00100", text);
                 Assert.Contains("301/01/2026RAVIS2Sale200.000.00401/01/2026CashAccountS2Payment0.00150", text);
-                Assert.Contains("CurrentBalance:250300ClosingBalance:50", text);
+                Assert.Contains("CurrentBalance:300250ClosingBalance:50", text);
                 Assert.DoesNotContain("S3", text);
             }
         }
@@ -83,6 +83,32 @@ namespace Tests
                 Assert.Contains("231/12/20251100", text);
                 Assert.Contains("TotalCpollection:250", text);
             }
+        }
+
+        [Fact]
+        public void AReportLongerThanAPageGoesOnToMorePagesWithItsTotals()
+        {
+            // 90 sales, one a day from 01/09/2025 to 29/11/2025, each 10.00 billed and 5 paid.
+            string days = "with recursive d(n) as (select 1 union all select n + 1 from d where n < 90) ";
+            string date = "strftime('%d/%m/%Y', '2025-09-01', '+' || (n - 1) || ' days')";
+            Execute(days + "insert into salesInfo (saleId, custId, saleDate, grandTotal, paidAmnt) select 'L' || n, 'cust1', " + date + ", '10.00', '5' from d");
+            Execute(days + "insert into paymentDetails (inviceNo, payAmount, payDate, payType, payMode, transType) select 'L' || n, '5', " + date + ", 'Sale', 'Cash', 'Credit' from d");
+            DateTime first = new DateTime(2025, 9, 1), last = new DateTime(2025, 11, 29);
+            Func<Form, string, string> pages = (report, file) =>
+            {
+                using (report)
+                {
+                    string text = generate(report, file, first, last);
+                    Assert.True(new iTextSharp.text.pdf.PdfReader(Path.Combine(reportFolder, file)).NumberOfPages > 1, file + " has one page");
+                    return text;
+                }
+            };
+            string sales = pages(new FormSalesLedger(), "salesLedger.pdf");
+            Assert.Contains("90L90Cash10.005CurrentBalance:900450ClosingBalance:450", sales);
+            string general = pages(new FormGeneralLedger(), "generalLedger.pdf");
+            Assert.Contains("18029/11/2025CashAccountL90Payment0.005CurrentBalance:900450ClosingBalance:450", general);
+            string collection = pages(new FormCollectionReport(), "paymentCollection.pdf");
+            Assert.Contains("TotalCpollection:450", collection);
         }
 
         [Fact]

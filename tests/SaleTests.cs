@@ -42,6 +42,10 @@ namespace Tests
             ChooseProduct("COUGH SYRUP 100ML");
             Assert.Equal("S301", sale.txtbBatch.Text);
             Assert.False(sale.panelRetail.Enabled);
+
+            // A name that is no product leaves no product id behind from the lookup before.
+            ChooseProduct("NO SUCH TAB");
+            Assert.Equal(new[] { "", "" }, new[] { sale.lblProdId.Text, sale.txtCmpnyNm.Text });
         }
 
         [Fact]
@@ -59,6 +63,9 @@ namespace Tests
             Assert.Equal("9", sale.txtbRtlQty.Text);
             Assert.Equal(new[] { "Sale rate can't be more than the MRP rate." }, Dialogs.Run(() => sale.txtbSaleRate.Text = "51"));
             Assert.Equal("5", sale.txtbSaleRate.Text);
+            sale.txtbSaleRate.Text = ".";
+            Call(sale, "txtbSaleRate_Leave", null, EventArgs.Empty);
+            Assert.Equal("0.00", sale.txtbSaleRate.Text);
             Assert.Empty(sale.dgvSales.Rows);
         }
 
@@ -136,24 +143,46 @@ namespace Tests
             ChooseProduct("COUGH SYRUP 100ML");
             ChooseTax(0, "CGST");
             ChooseTax(1, "SGST");
+            sale.txtbDiscount.Text = "10";
             AddLine("2");
-            Assert.Equal(new[] { "225.00", "27.00", "252.00" }, new[] { sale.lblTotal.Text, sale.lblTax.Text, sale.lblGdTotal.Text });
+            // 45 + 180 = 225; 10% off the syrup is 18; 12% tax on 45 and on 162 is 5.40 + 19.44.
+            Assert.Equal(new[] { "225.00", "18.00", "24.84", "231.84" }, new[] { sale.lblTotal.Text, sale.txtbTtlDsc.Text, sale.lblTax.Text, sale.lblGdTotal.Text });
 
+            // Editing one line straight after another loads the units of the second.
+            sale.dgvSales.CurrentCell = sale.dgvSales.Rows[1].Cells[1];
+            Call(sale, "dgvSales_KeyDown", null, new KeyEventArgs(Keys.Enter));
             sale.dgvSales.CurrentCell = sale.dgvSales.Rows[0].Cells[1];
             Call(sale, "dgvSales_KeyDown", null, new KeyEventArgs(Keys.Enter));
             Assert.Equal("Update", sale.btnAdd.Text);
+            Assert.Equal(new[] { "STRIP", "TAB" }, new[] { sale.cmbProdCat.Text, sale.cmbRtlCat.Text });
             Assert.Equal(Query("select expDate from stockDetails where stockId='stk1'")[0], sale.txtbExpiry.Text);
             Assert.Equal(Query("select mfgDate from stockDetails where stockId='stk1'")[0], sale.txtbMfgDate.Text);
             Assert.Equal(new[] { "1", "0", "2", "5" }, new[] { sale.txtbProdQuan.Text, sale.txtbRtlQty.Text, sale.txtbCurrentStock.Text, sale.txtbRetailStock.Text });
             AddLine("2");
             Assert.Equal(new[] { "2 STRIP", "90", "0", "5" }, new[] { Line(0)[4], Line(0)[5], Line(0)[12], Line(0)[13] });
             Assert.Equal(Query("select expDate from stockDetails where stockId='stk1'")[0], Line(0)[10]);
-            Assert.Equal(new[] { "270.00", "32.40", "302.40" }, new[] { sale.lblTotal.Text, sale.lblTax.Text, sale.lblGdTotal.Text });
+            Assert.Equal(new[] { "270.00", "18.00", "30.24", "282.24" }, new[] { sale.lblTotal.Text, sale.txtbTtlDsc.Text, sale.lblTax.Text, sale.lblGdTotal.Text });
 
+            // Deleting the discounted line takes its discount out of the grand total too.
             sale.dgvSales.CurrentCell = sale.dgvSales.Rows[1].Cells[1];
             Assert.Equal(new[] { "Are youe sure want to delete?" }, Dialogs.Run(() => Call(sale, "dgvSales_KeyDown", null, new KeyEventArgs(Keys.Delete))));
             Assert.Equal(1, sale.dgvSales.Rows.Count);
-            Assert.Equal(new[] { "90.00", "10.80", "100.80" }, new[] { sale.lblTotal.Text, sale.lblTax.Text, sale.lblGdTotal.Text });
+            Assert.Equal(new[] { "90.00", "0.00", "10.80", "100.80" }, new[] { sale.lblTotal.Text, sale.txtbTtlDsc.Text, sale.lblTax.Text, sale.lblGdTotal.Text });
+        }
+
+        [Fact]
+        public void EditOverSeveralBatchesPutsOneLinePerBatchInPlaceOfTheLine()
+        {
+            ChooseProduct("PARACETAMOL 500 TAB");
+            ChooseTax(0, "CGST");
+            AddLine("1");
+            sale.dgvSales.CurrentCell = sale.dgvSales.Rows[0].Cells[1];
+            Call(sale, "dgvSales_KeyDown", null, new KeyEventArgs(Keys.Enter));
+            sale.txtbProdQuan.Text = "5";
+            Dialogs.Run(() => sale.btnMoreStock.PerformClick());
+            AddLine("5");
+            Assert.Equal(new[] { "B101", "B102" }, sale.dgvSales.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["batchNo"].Value.ToString()));
+            Assert.Equal("232.50", sale.lblTotal.Text);
         }
 
         [Fact]

@@ -123,7 +123,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ClosingThePaymentWindowWritesNoSale()
+        public void ClosingThePaymentWindowWritesNoSaleAndSavingAgainKeepsOneNewCustomer()
         {
             sale.txtbName.Text = "RAVI";
             addLines();
@@ -133,6 +133,10 @@ namespace Tests
             Assert.Empty(Query("select * from paymentDetails"));
             Assert.Equal(new[] { "2" }, Query("select itemStock from stockDetails where stockId='stk1'"));
             Assert.Equal(2, sale.dgvSales.Rows.Count);
+
+            save(Pay("267.12"));
+            Assert.Equal(new[] { "cust1" }, Query("select custId from customerDetails"));
+            Assert.Equal(new[] { "cust1" }, Query("select custId from salesInfo"));
         }
 
         [Fact]
@@ -168,7 +172,7 @@ namespace Tests
                 save(Pay("10"));
                 string text = PdfText(invoicePdf);
                 Assert.Contains("InvoiceNo:" + invoice, text);
-                Assert.Contains("COUGHSYRUP100ML1BOTTLE95.00", text);
+                Assert.Contains("COUGHSYRUP100ML1BOTTLE90.00", text);
                 Assert.Contains("NETAmount:95.40", text);
                 Assert.DoesNotContain("www.", text);
             }

@@ -128,6 +128,9 @@ namespace Tests
                 Assert.False(setting.txtbHostIp.Enabled);
                 Get<CheckBox>(setting, "chkbIp").Checked = false;
 
+                // A failed test after a good one takes Update back.
+                setting.txtbDatabasePath.Text = other;
+                Assert.Equal(new[] { "Connection opened." }, Dialogs.Run(() => setting.btnTest.PerformClick()));
                 setting.txtbDatabasePath.Text = Path.Combine(other, "missing");
                 Assert.Equal(new[] { "Connection not open." }, Dialogs.Run(() => setting.btnTest.PerformClick()));
                 Assert.False(setting.btnUpdate.Enabled);
@@ -137,6 +140,19 @@ namespace Tests
             }
             Assert.Equal(new[] { other, "Blank" }, new[] { DatabaseInformation.getDatabasePath(), DatabaseInformation.gethostAddress() });
             Assert.Equal(new[] { "OTHER" }, Query("select taxName from taxSetting"));
+        }
+
+        [Fact]
+        public void ASavedLanFolderIsShownInTheFormThatTestReads()
+        {
+            // What Update keeps for the LAN folder \\SERVER\share\db tested at 127.0.0.1.
+            DatabaseInformation.setDatabasePath("//127.0.0.1/share/db");
+            DatabaseInformation.setHostAddress("SERVER");
+            using (FormDatabseSetting setting = new FormDatabseSetting())
+            {
+                Assert.Equal(new[] { "You can't use this feature in trial version." }, Dialogs.Run(() => setting.Show()));
+                Assert.Equal(new[] { "127.0.0.1", @"\\SERVER\share\db" }, new[] { setting.txtbHostIp.Text, setting.txtbDatabasePath.Text });
+            }
         }
 
         [Fact]
