@@ -53,7 +53,7 @@ namespace ElroTix
 
 		private void FormCollectionReport_Paint(object sender, PaintEventArgs e)
 		{
-			e.Graphics.DrawRectangle(new Pen(Color.Gray, 2), DisplayRectangle);
+			using (Pen pen = new Pen(Color.Gray, 2)) e.Graphics.DrawRectangle(pen, DisplayRectangle);
 		}
 
 		private void btnGenerate_Click(object sender, EventArgs e)
@@ -66,9 +66,9 @@ namespace ElroTix
 			using (var fs = new FileStream(fileName, FileMode.Create))
 			{
 				var document = new Document(PageSize.A4);
-				// The margins are left 40, right 10, top 20 and bottom 20. The table is drawn at
-				// an absolute position below, so these margins do not move it.
-				document.SetMargins(40, 10, 20, 20);
+				// The margins are left 10, right 10, top 12 and bottom 20. The table starts at the
+				// top-left margin and runs on over further pages when its rows need them.
+				document.SetMargins(10, 10, 12, 20);
 				PdfWriter writer = PdfWriter.GetInstance(document, fs);
 				// Both fonts are read from the Windows fonts folder and are not embedded, so Arial
 				// must exist there.
@@ -80,8 +80,8 @@ namespace ElroTix
 				document.Open();
 				PdfContentByte cb = writer.DirectContent;
 				PdfPTable table = new PdfPTable(1);
-				// WriteSelectedRows needs TotalWidth to be set. At x = 10, a width of 575 fills
-				// A4's 595 points except for 10 on the right.
+				// At the left margin of 10, a width of 575 fills A4's 595 points except for 10 on
+				// the right.
 				table.TotalWidth = 575f; //actual width of table in points
 				PdfPCell cell = new PdfPCell(new Phrase("Payment Collection", headerFont12));
 				cell.BorderWidth = 0;
@@ -162,8 +162,8 @@ namespace ElroTix
 				cmd = con.CreateCommand();
 				// payDate is stored as dd/MM/yyyy text and reordered to yyyyMMdd here. BETWEEN
 				// therefore compares strings and includes both end days. Only Sale rows of type
-				// Credit are counted, one row per stored payDate.
-				string query = "select count(paymentId) as billCount,sum(payAmount) as totalCollection,payDate from paymentDetails where payType='Sale' and transType='Credit' and (substr(payDate,7,4) || substr(payDate,4,2) || substr(payDate,1,2) between @fromDate and @toDate) group by payDate";
+				// Credit are counted, one row per stored payDate, in date order.
+				string query = "select count(paymentId) as billCount,sum(payAmount) as totalCollection,payDate from paymentDetails where payType='Sale' and transType='Credit' and (substr(payDate,7,4) || substr(payDate,4,2) || substr(payDate,1,2) between @fromDate and @toDate) group by payDate order by substr(payDate,7,4) || substr(payDate,4,2) || substr(payDate,1,2)";
 				cmd.CommandText = query;
 				cmd.Parameters.AddWithValue("@fromDate", fDate);
 				cmd.Parameters.AddWithValue("@toDate", tDate);
@@ -254,9 +254,11 @@ namespace ElroTix
 
 				reader.Close();
 				con.Close();
-				// All rows are written with the top-left corner at x 10 and y 830, which is 12
-				// points below the top of A4's 842. Everything goes on this one page.
-				table.WriteSelectedRows(0, -1, 10, 830, cb);
+				// The rows start with the top-left corner at x 10 and y 830, which is 12 points below
+				// the top of A4's 842. Rows that do not fit on a page are split onto the next.
+				table.LockedWidth = true;
+				table.SplitLate = false;
+				document.Add(table);
 				document.Close();
 				writer.Close();
 				fs.Close();

@@ -352,7 +352,7 @@ namespace ElroTix
         private void FormDatabseSetting_Paint(object sender, PaintEventArgs e)
         {
             // The border is drawn because FixedSingle shows little frame on this flat layout.
-            e.Graphics.DrawRectangle(new Pen(Color.Gray, 2), this.DisplayRectangle);
+            using (Pen pen = new Pen(Color.Gray, 2)) e.Graphics.DrawRectangle(pen, this.DisplayRectangle);
         }
 
         protected override void Dispose(bool disposing)

@@ -46,7 +46,7 @@ namespace ElroTix
 
         private void FormGeneralLedger_Paint(object sender, PaintEventArgs e)
         {
-            e.Graphics.DrawRectangle(new Pen(Color.Gray, 2), this.DisplayRectangle);
+            using (Pen pen = new Pen(Color.Gray, 2)) e.Graphics.DrawRectangle(pen, this.DisplayRectangle);
         }
 
         private void btnGenerate_Click(object sender, EventArgs e)
@@ -67,7 +67,7 @@ namespace ElroTix
             using (var fs = new FileStream(pdfPath, FileMode.Create))
             {
                 Document doc = new Document(PageSize.A4);
-                doc.SetMargins(40, 10, 20, 20);
+                doc.SetMargins(10, 10, 12, 20);
                 PdfWriter writer = PdfWriter.GetInstance(doc, fs);
                 // Arial is read from the Windows fonts folder and is not embedded, so the viewer
                 // supplies the font when showing the file.
@@ -79,8 +79,8 @@ namespace ElroTix
                 doc.Open();
                 PdfContentByte cb = writer.DirectContent;
                 PdfPTable maintable = new PdfPTable(1);
-                // WriteSelectedRows needs a total width. 575pt starting at x = 10 leaves 10pt on
-                // each side of the 595pt A4 page.
+                // 575pt starting at the left margin of 10 leaves 10pt on each side of the 595pt A4
+                // page.
                 maintable.TotalWidth = 575f;
                 PdfPCell cell = new PdfPCell(new Phrase("General Ledger", headingFont));
                 cell.BorderWidth = 0f;
@@ -271,12 +271,12 @@ namespace ElroTix
                     cell.BorderColor = BaseColor.DARK_GRAY;
                     cell.HorizontalAlignment = 2;
                     subtable.AddCell(cell);
-                    cell = new PdfPCell(new Phrase(amount1.ToString(), totalFont));
+                    cell = new PdfPCell(new Phrase(amount.ToString(), totalFont));
                     cell.BorderWidth = 0f;
                     cell.BorderColor = BaseColor.DARK_GRAY;
                     cell.HorizontalAlignment = 1;
                     subtable.AddCell(cell);
-                    cell = new PdfPCell(new Phrase(amount.ToString(), totalFont));
+                    cell = new PdfPCell(new Phrase(amount1.ToString(), totalFont));
                     cell.BorderWidth = 0f;
                     cell.BorderColor = BaseColor.DARK_GRAY;
                     cell.HorizontalAlignment = 1;
@@ -313,10 +313,11 @@ namespace ElroTix
                 dr.Close();
                 cn.Close();
 
-                // The table is placed at an absolute position, 10pt from the left and 830pt up
-                // from the bottom of an A4 page (842pt tall). The margins set above do not apply,
-                // and the table is not split across pages.
-                maintable.WriteSelectedRows(0, -1, 10, 830, cb);
+                // The table starts at the margins, 10pt from the left and 830pt up from the bottom
+                // of an A4 page (842pt tall), and rows that do not fit are split onto further pages.
+                maintable.LockedWidth = true;
+                maintable.SplitLate = false;
+                doc.Add(maintable);
                 doc.Close();
                 writer.Close();
                 fs.Close();

@@ -105,7 +105,7 @@ namespace ElroTix
         /// </summary>
         private void FormGstr3B_Paint(object sender, PaintEventArgs e)
         {
-            e.Graphics.DrawRectangle(new Pen(Color.Gray, 2), this.DisplayRectangle);
+            using (Pen pen = new Pen(Color.Gray, 2)) e.Graphics.DrawRectangle(pen, this.DisplayRectangle);
         }
 
         private void dgvGstr3B_KeyDown(object sender, KeyEventArgs e)

@@ -161,7 +161,7 @@ namespace ElroTix
         private void FormSale_Paint(object sender, PaintEventArgs e)
         {
             // Draw a border around the form
-            e.Graphics.DrawRectangle(new System.Drawing.Pen(System.Drawing.Color.Gray, 2), this.DisplayRectangle);
+            using (System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.Gray, 2)) e.Graphics.DrawRectangle(pen, this.DisplayRectangle);
         }
         #endregion
         List<String> deletedStockIds = new List<String>();

@@ -42,7 +42,7 @@ namespace ElroTix
 
         private void FormSalesLedger_Paint(object sender, PaintEventArgs e)
         {
-            e.Graphics.DrawRectangle(new System.Drawing.Pen(Color.Gray, 2), this.DisplayRectangle);
+            using (System.Drawing.Pen pen = new System.Drawing.Pen(Color.Gray, 2)) e.Graphics.DrawRectangle(pen, this.DisplayRectangle);
         }
 
         /// <summary>
@@ -71,7 +71,7 @@ namespace ElroTix
 
                 Document pdfDoc = new Document(PageSize.A4);
 
-                pdfDoc.SetMargins(40f, 10f, 20f, 20f);
+                pdfDoc.SetMargins(10f, 10f, 12f, 20f);
 
                 PdfWriter pdfWrite = PdfWriter.GetInstance(pdfDoc, stream);
 
@@ -87,7 +87,7 @@ namespace ElroTix
 
                 PdfPTable mtable = new PdfPTable(1);
                 // 575 plus 10 points on each side fills the 595-point A4 width, which matches the
-                // x offset of 10 used when the table is written.
+                // left and right margins of 10.
                 mtable.TotalWidth = 575f;
 
                 PdfPCell mcell = new PdfPCell(new Phrase((string)("Sales Ledger"), titleFont));
@@ -298,13 +298,13 @@ namespace ElroTix
                     mcell.HorizontalAlignment = Element.ALIGN_RIGHT;
                     ltable.AddCell(mcell);
 
-                    mcell = new PdfPCell(new Phrase(pdTotal.ToString(), pdfFont));
+                    mcell = new PdfPCell(new Phrase(cTotal.ToString(), pdfFont));
                     mcell.BorderWidth = 0;
                     mcell.BorderColor = BaseColor.DARK_GRAY;
                     mcell.HorizontalAlignment = Element.ALIGN_CENTER;
                     ltable.AddCell(mcell);
 
-                    mcell = new PdfPCell(new Phrase(cTotal.ToString(), pdfFont));
+                    mcell = new PdfPCell(new Phrase(pdTotal.ToString(), pdfFont));
                     mcell.BorderWidth = 0;
                     mcell.BorderColor = BaseColor.DARK_GRAY;
                     mcell.HorizontalAlignment = Element.ALIGN_CENTER;
@@ -346,10 +346,12 @@ namespace ElroTix
                 msrdr.Close();
                 mlocalCn.Close();
 
-                // The table is drawn at a fixed point from the page's top-left (x 10, y 830 on an
-                // 842-point A4 page), not added through pdfDoc. So the document margins have no
-                // effect, and every row is drawn on this single page.
-                mtable.WriteSelectedRows(0, -1, 10, 830, cb);
+                // The table starts at the top-left margin (x 10, y 830 on an 842-point A4 page) and
+                // runs on over as many pages as its rows need; the rows that do not fit on a page
+                // are split off onto the next one.
+                mtable.LockedWidth = true;
+                mtable.SplitLate = false;
+                pdfDoc.Add(mtable);
                 pdfDoc.Close();
                 pdfWrite.Close();
                 // The file has to be fully written and released here, because the demo branch

@@ -118,7 +118,7 @@ namespace ElroTix
 
         private void FormTaxSetting_Paint(object sender, PaintEventArgs e)
         {
-            e.Graphics.DrawRectangle(new Pen(Color.Gray, 2), this.DisplayRectangle);
+            using (Pen pen = new Pen(Color.Gray, 2)) e.Graphics.DrawRectangle(pen, this.DisplayRectangle);
         }
 
         private void dgvTax_MouseDown(object sender, MouseEventArgs e)

@@ -79,8 +79,7 @@ namespace Tests
             {
                 string text = generate(report, "paymentCollection.pdf", from, to);
                 Assert.StartsWith("PaymentCollectionFrom:31/12/2025To:01/01/2026", text);
-                Assert.Contains("101/01/20261150", text);
-                Assert.Contains("231/12/20251100", text);
+                Assert.Contains("131/12/20251100201/01/20261150", text);
                 Assert.Contains("TotalCpollection:250", text);
             }
         }
