@@ -53,13 +53,15 @@ namespace ElroTix
             }
 
             string dpth = DatabaseInformation.getDatabasePath();
-            // "Blank" marks that no host address was saved, which means the database is local.
+            // "Blank" marks that no host address was saved, which means the database is local. A
+            // LAN path is kept with '/' and the server's address; it is shown with the host's name
+            // and '\' again, the form that Test and Update read.
             if (DatabaseInformation.gethostAddress() != "Blank")
             {
                 string hostipaddress = dpth.Split(new char[] { '/' }, StringSplitOptions.RemoveEmptyEntries).FirstOrDefault();
 
                 txtbHostIp.Text = hostipaddress;
-                dpth = dpth.Replace(hostipaddress, DatabaseInformation.gethostAddress()).Replace("\\", "/");
+                dpth = dpth.Replace(hostipaddress, DatabaseInformation.gethostAddress()).Replace("/", "\\");
                 txtbDatabasePath.Text = dpth;
                 chkbIp.Checked = true;
             }
@@ -147,9 +149,10 @@ namespace ElroTix
                     }
                 }
 
-                SQLiteConnection mycon = new SQLiteConnection(connectionString);
-                // An open failure is swallowed here; the connection state checked below decides
-                // which message is shown.
+                // FailIfMissing makes a folder without the database fail the test, where opening
+                // would otherwise create an empty one. An open failure is swallowed here; the
+                // connection state checked below decides which message is shown.
+                SQLiteConnection mycon = new SQLiteConnection(connectionString + "FailIfMissing=True;");
                 try
                 {
                     mycon.Open();
@@ -161,6 +164,9 @@ namespace ElroTix
                 if (mycon.State.ToString() == "Closed")
                 {
                     MessageBox.Show("Connection not open.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    // connectionString now holds the failed string, so an earlier test no longer
+                    // lets Update save it.
+                    btnUpdate.Enabled = false;
                 }
                 else
                 {
@@ -228,7 +234,7 @@ namespace ElroTix
                     string hostipaddress = dpth.Split(new char[] { '/' }, StringSplitOptions.RemoveEmptyEntries).FirstOrDefault();
 
                     txtbHostIp.Text = hostipaddress;
-                    dpth = dpth.Replace(hostipaddress, DatabaseInformation.gethostAddress()).Replace("\\", "/");
+                    dpth = dpth.Replace(hostipaddress, DatabaseInformation.gethostAddress()).Replace("/", "\\");
                     txtbDatabasePath.Text = dpth;
                     // Checked is already true here, so setting it raises no second CheckedChanged.
                     chkbIp.Checked = true;
