@@ -268,6 +268,7 @@ namespace ElroTix
                 }
             }
             drs.Close();
+            sqlite_conn.Close();
             ftxsc.ShowDialog();
             // Reloads the taxes after the dialog closes, so any edits apply to this sale.
             getTaxDetails();
@@ -372,6 +373,7 @@ namespace ElroTix
                 }
             }
             drU.Close();
+            sqlite_conn.Close();
             if (units != "")
             {
                 // Units are stored as one string separated by '~'.

@@ -217,6 +217,9 @@ namespace ElroTix
                         }
                         else
                         {
+                            // The picked batches take the place of the edited line, whose figures
+                            // have already come out of the totals.
+                            dgvSales.Rows.RemoveAt(dgvSales.CurrentRow.Index);
                             foreach (DataGridViewRow dr in moreStock.dgvMoreStock.Rows)
                             {
                                 totalSale = Convert.ToDouble(dr.Cells[6].Value.ToString());

@@ -47,6 +47,7 @@ namespace ElroTix
                 string sqls = "";
                 // A new customer is inserted before any payment dialog, so cancelling payment
                 // later returns with this customer row already written and the sale unsaved.
+                // custExist then counts it as written, so saving again does not insert it twice.
                 if (custExist == false)
                 {
                     // "N.A" in the GSTIN box means no GSTIN. Otherwise index 0 of the GST type
@@ -94,6 +95,7 @@ namespace ElroTix
                     sql.Parameters.AddWithValue("@custGstin", txtGst.Text);
                     sql.Parameters.AddWithValue("@gstType", cmbGstType.Text);
                     sql.ExecuteNonQuery();
+                    custExist = true;
                 }
                 string payAmount = "", payMode = "", payRef = "", bankName = "", paidDue = "";
                 if (invoiceUpdate == false)
@@ -233,17 +235,17 @@ namespace ElroTix
                         {
                             Margins = new Margins(0, 0, 0, 0)
                         };
-                        // The first printer paper named A4 or the roll size wins, whichever comes
-                        // first in the printer's list, whatever globalVar.paperName says. If
-                        // neither is listed, the printer's default size stays.
+                        // The printer paper A4 is taken for the A4 layout, and the 80 mm roll for
+                        // the two roll layouts. If it is not listed, the printer's default size
+                        // stays.
                         foreach (PaperSize paperSize in printerSettings.PaperSizes)
                         {
-                            if (paperSize.PaperName == "A4")
+                            if (paperSize.PaperName == "A4" && globalVar.paperName == "A4")
                             {
                                 pageSettings.PaperSize = paperSize;
                                 break;
                             }
-                            else if (paperSize.PaperName == "Roll Paper 80 x 297 mm")
+                            else if (paperSize.PaperName == "Roll Paper 80 x 297 mm" && globalVar.paperName != "A4")
                             {
                                 pageSettings.PaperSize = paperSize;
                                 break;
@@ -384,6 +386,8 @@ namespace ElroTix
                     sql.Parameters.AddWithValue("@paidAmnt", payAmount);
                     sql.Parameters.AddWithValue("@saleId", txtbInvoice.Text);
                     sql.ExecuteNonQuery();
+                    // The receipt's due is what stays unpaid of the new grand total.
+                    paidDue = (Convert.ToDouble(lblGdTotal.Text) - Convert.ToDouble(payAmount)).ToString("0.00");
 
                     string stockIds = "";
                     SQLiteCommand sql1 = connection.CreateCommand();
@@ -497,8 +501,6 @@ namespace ElroTix
 
                             if (globalVar.paperName == "A4")
                             {
-                                // paidDue is set only in the new-sale branch, so a receipt printed
-                                // after an edit gets an empty due value.
                                 generateInvoice(tempFileName, txtbInvoice.Text, payRef, bankName, payAmount, paidDue);
                                 if (CheckProductStatus.licenseType == "Demo")
                                 {
@@ -534,12 +536,12 @@ namespace ElroTix
                             };
                             foreach (PaperSize paperSize in printerSettings.PaperSizes)
                             {
-                                if (paperSize.PaperName == "A4")
+                                if (paperSize.PaperName == "A4" && globalVar.paperName == "A4")
                                 {
                                     pageSettings.PaperSize = paperSize;
                                     break;
                                 }
-                                else if (paperSize.PaperName == "Roll Paper 80 x 297 mm")
+                                else if (paperSize.PaperName == "Roll Paper 80 x 297 mm" && globalVar.paperName != "A4")
                                 {
                                     pageSettings.PaperSize = paperSize;
                                     break;
@@ -577,6 +579,7 @@ namespace ElroTix
                 lblAmntWord.Text = "Amount in Words";
                 InvoiceGenerate();
                 invoiceUpdate = false;
+                custExist = false;
             }
         }
         #endregion

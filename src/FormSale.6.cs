@@ -155,7 +155,7 @@ namespace ElroTix {
                 // Each grid row adds exactly six cells, so each one fills one table row.
                 nestedTable = new PdfPTable(6);
                 nestedTable.TotalWidth = 200;
-                // Grid columns are read in the order 1, 4, 2, 7, 6, 5 to match Product, Qty, Sl.
+                // Grid columns are read in the order 1, 4, 3, 7, 6, 5 to match Product, Qty, Sl.
                 // Rate, Tax, Dsc and Total. All six cells must hold a value, because ToString on a
                 // null Value throws. An empty grid leaves this table with no rows.
                 foreach (DataGridViewRow row in dgvSales.Rows)
@@ -172,7 +172,7 @@ namespace ElroTix {
 					subCell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
 					nestedTable.AddCell(subCell);
 
-					subCell = new PdfPCell(new Phrase(row.Cells[2].Value.ToString(), small_font));
+					subCell = new PdfPCell(new Phrase(row.Cells[3].Value.ToString(), small_font));
 					subCell.BorderWidth = 0;
 					subCell.BorderColor = BaseColor.DARK_GRAY;
 					subCell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;

@@ -146,7 +146,7 @@ namespace ElroTix
                 foreach (DataGridViewRow item in dgvSales.Rows)
                 {
                     // Printed columns Product, Qty, Sl. Rate, Tax, Dsc and Total come from grid
-                    // cells 1, 4, 2, 7, 6 and 5, in that order.
+                    // cells 1, 4, 3, 7, 6 and 5, in that order.
                     cell = new PdfPCell(new Phrase(item.Cells[1].Value.ToString(), normalFont));
                     cell.BorderWidth = 0;
                     cell.BorderColor = BaseColor.DARK_GRAY;
@@ -159,7 +159,7 @@ namespace ElroTix
                     cell.HorizontalAlignment = Element.ALIGN_CENTER;
                     itemDet.AddCell(cell);
 
-                    cell = new PdfPCell(new Phrase(item.Cells[2].Value.ToString(), normalFont));
+                    cell = new PdfPCell(new Phrase(item.Cells[3].Value.ToString(), normalFont));
                     cell.BorderWidth = 0;
                     cell.BorderColor = BaseColor.DARK_GRAY;
                     cell.HorizontalAlignment = Element.ALIGN_CENTER;
@@ -480,11 +480,11 @@ namespace ElroTix
                 lblTotal.Text = (Convert.ToDouble(lblTotal.Text) - singleProdTotal).ToString("0.00");
                 double singleProdTax = Convert.ToDouble(dgvSales.CurrentRow.Cells[8].Value.ToString());
                 lblTax.Text = (Convert.ToDouble(lblTax.Text) - singleProdTax).ToString("0.00");
-                lblGdTotal.Text = ((Convert.ToDouble(lblTotal.Text) + Convert.ToDouble(lblTax.Text)) - Convert.ToDouble(txtbTtlDsc.Text)).ToString("0.00");
 
                 // The row's share of the discount is total × discount% / 100. For example, 200 at
                 // 10% removes 20.00.
                 txtbTtlDsc.Text = (Convert.ToDouble(txtbTtlDsc.Text) - ((singleProdTotal * Convert.ToDouble(dgvSales.CurrentRow.Cells[6].Value.ToString())) / 100)).ToString("0.00");
+                lblGdTotal.Text = ((Convert.ToDouble(lblTotal.Text) + Convert.ToDouble(lblTax.Text)) - Convert.ToDouble(txtbTtlDsc.Text)).ToString("0.00");
 
                 if (invoiceUpdate)
                 {

@@ -67,6 +67,8 @@ namespace ElroTix
             dr = cmd.ExecuteReader();
             if (dr.HasRows)
             {
+                cmbProdCat.Items.Clear();
+                cmbRtlCat.Items.Clear();
                 while (dr.Read())
                 {
                     txtbBatch.Text = dr["batchNo"].ToString();
@@ -82,7 +84,8 @@ namespace ElroTix
             }
             dr.Close();
             // Index 0 needs at least one item, so stockDetails must have returned a row here or
-            // the combos must already hold items.
+            // the combos must already hold items. A returned row empties them first, so index 0
+            // is this line's batch.
             cmbProdCat.SelectedIndex = 0;
             cmbRtlCat.SelectedIndex = 0;
 
@@ -226,6 +229,7 @@ namespace ElroTix
             lblAmntWord.Text = "Amount in Words";
             InvoiceGenerate();
             invoiceUpdate = false;
+            custExist = false;
         }
         
         private void btnReset_Click(object sender, EventArgs e)

@@ -342,6 +342,7 @@ namespace ElroTix
         void getProductDetails()
         {
             genericName = "";
+            lblProdId.Text = "";
             SQLiteConnection con = ConnectionClass.sqliteConnection();
             if (con.State == ConnectionState.Closed)
             {
@@ -375,6 +376,8 @@ namespace ElroTix
             sqldr = sqlcmnd.ExecuteReader();
             if (sqldr.HasRows)
             {
+                cmbProdCat.Items.Clear();
+                cmbRtlCat.Items.Clear();
                 while (sqldr.Read())
                 {
                     txtbExpiry.Text = sqldr["expDate"].ToString();
@@ -392,8 +395,7 @@ namespace ElroTix
                     txtbRetailStock.Text = sqldr["rtlStock"].ToString();
                     lblStkId.Text = sqldr["stockId"].ToString();
 
-                    // Items are added without clearing. Index 0 is this batch's type only if
-                    // ResetField has emptied the lists first.
+                    // The lists were emptied above, so index 0 is this batch's type.
                     cmbProdCat.Items.Add(sqldr["itemType"].ToString());
                     cmbRtlCat.Items.Add(sqldr["itemSubType"].ToString());
                 }
@@ -662,7 +664,8 @@ namespace ElroTix
 
         private void txtbSaleRate_TextChanged(object sender, EventArgs e)
         {
-            if (txtbSaleRate.Text != "")
+            // A lone decimal point typed first is no number yet and is not checked.
+            if (txtbSaleRate.Text != "" && txtbSaleRate.Text != ".")
             {
                 // Rejects any edit that would take the sale rate above the MRP. Removing the last
                 // character raises TextChanged again, so the check repeats on the shortened text.
@@ -676,9 +679,9 @@ namespace ElroTix
 
         private void txtbSaleRate_Leave(object sender, EventArgs e)
         {
-            // Restores "0.00" when the box is left empty, so later numeric conversions get a
-            // number.
-            if (txtbSaleRate.Text == "")
+            // Restores "0.00" when the box is left empty or holding only a decimal point, so later
+            // numeric conversions get a number.
+            if (txtbSaleRate.Text == "" || txtbSaleRate.Text == ".")
             {
                 txtbSaleRate.Text = "0.00";
             }
