@@ -480,11 +480,11 @@ namespace ElroTix
                 lblTotal.Text = (Convert.ToDouble(lblTotal.Text) - singleProdTotal).ToString("0.00");
                 double singleProdTax = Convert.ToDouble(dgvSales.CurrentRow.Cells[8].Value.ToString());
                 lblTax.Text = (Convert.ToDouble(lblTax.Text) - singleProdTax).ToString("0.00");
+                lblGdTotal.Text = ((Convert.ToDouble(lblTotal.Text) + Convert.ToDouble(lblTax.Text)) - Convert.ToDouble(txtbTtlDsc.Text)).ToString("0.00");
 
                 // The row's share of the discount is total × discount% / 100. For example, 200 at
                 // 10% removes 20.00.
                 txtbTtlDsc.Text = (Convert.ToDouble(txtbTtlDsc.Text) - ((singleProdTotal * Convert.ToDouble(dgvSales.CurrentRow.Cells[6].Value.ToString())) / 100)).ToString("0.00");
-                lblGdTotal.Text = ((Convert.ToDouble(lblTotal.Text) + Convert.ToDouble(lblTax.Text)) - Convert.ToDouble(txtbTtlDsc.Text)).ToString("0.00");
 
                 if (invoiceUpdate)
                 {
