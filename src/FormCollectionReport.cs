@@ -78,7 +78,6 @@ namespace ElroTix
 				Font headerFont = new Font(bfArialbd, 8, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
 				Font headerFont12 = new Font(bfArialbd, 11, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
 				document.Open();
-				PdfContentByte cb = writer.DirectContent;
 				PdfPTable table = new PdfPTable(1);
 				// At the left margin of 10, a width of 575 fills A4's 595 points except for 10 on
 				// the right.

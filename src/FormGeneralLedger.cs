@@ -77,7 +77,6 @@ namespace ElroTix
                 Font subHeadingFont = new Font(BoldFont, 8f, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
                 Font headingFont = new Font(BoldFont, 11f, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
                 doc.Open();
-                PdfContentByte cb = writer.DirectContent;
                 PdfPTable maintable = new PdfPTable(1);
                 // 575pt starting at the left margin of 10 leaves 10pt on each side of the 595pt A4
                 // page.

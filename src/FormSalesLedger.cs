@@ -83,8 +83,6 @@ namespace ElroTix
                 
                 pdfDoc.Open();
 
-                PdfContentByte cb = pdfWrite.DirectContent;
-
                 PdfPTable mtable = new PdfPTable(1);
                 // 575 plus 10 points on each side fills the 595-point A4 width, which matches the
                 // left and right margins of 10.
