@@ -84,8 +84,7 @@ namespace ElroTix
                 PdfPCell cell = new PdfPCell(new Phrase("General Ledger", headingFont));
                 cell.BorderWidth = 0f;
                 cell.BorderColor = BaseColor.DARK_GRAY;
-                // Alignment codes are 0 = left, 1 = centre and 2 = right.
-                cell.HorizontalAlignment = 1;
+                cell.HorizontalAlignment = Element.ALIGN_CENTER;
                 maintable.AddCell(cell);
                 // In a .NET format string "/" stands for the culture's date separator, so a "-"
                 // that it yields is turned back into "/".
@@ -93,14 +92,14 @@ namespace ElroTix
                 cell = new PdfPCell(new Phrase(dateyear, subHeadingFont));
                 cell.BorderWidth = 0f;
                 cell.BorderColor = BaseColor.DARK_GRAY;
-                cell.HorizontalAlignment = 1;
+                cell.HorizontalAlignment = Element.ALIGN_CENTER;
                 maintable.AddCell(cell);
                 cell = new PdfPCell(new Phrase((DateTime.Now).ToString("dd/MM/yyyy hh:mm:ss tt").Replace("-", "/"), totalFont));
                 cell.BorderWidth = 0f;
                 cell.PaddingBottom = 2;
                 cell.BorderWidthBottom = 0.5f;
                 cell.BorderColor = BaseColor.DARK_GRAY;
-                cell.HorizontalAlignment = 2;
+                cell.HorizontalAlignment = Element.ALIGN_RIGHT;
                 maintable.AddCell(cell);
                 // The header cells sit on a dim gray background and need white text. The heading
                 // cells above have already taken the black font.
@@ -129,7 +128,7 @@ namespace ElroTix
                     cell.BorderWidth = 0f;
                     cell.BorderColor = BaseColor.DARK_GRAY;
                     cell.VerticalAlignment = 1;
-                    cell.HorizontalAlignment = 1;
+                    cell.HorizontalAlignment = Element.ALIGN_CENTER;
                     cell.BackgroundColor = new BaseColor(Color.DimGray);
                     headertable.AddCell(cell);
                 }
@@ -173,79 +172,79 @@ namespace ElroTix
                         cell = new PdfPCell(new Phrase(count.ToString(), totalFont));
                         cell.BorderWidth = 0f;
                         cell.BorderColor = BaseColor.DARK_GRAY;
-                        cell.HorizontalAlignment = 1;
+                        cell.HorizontalAlignment = Element.ALIGN_CENTER;
                         subtable.AddCell(cell);
                         cell = new PdfPCell(new Phrase(dr["saleDate"].ToString(), totalFont));
                         cell.BorderWidth = 0f;
                         cell.BorderColor = BaseColor.DARK_GRAY;
-                        cell.HorizontalAlignment = 0;
+                        cell.HorizontalAlignment = Element.ALIGN_LEFT;
                         subtable.AddCell(cell);
                         cell = new PdfPCell(new Phrase(dr["custName"].ToString(), totalFont));
                         cell.BorderWidth = 0f;
                         cell.BorderColor = BaseColor.DARK_GRAY;
-                        cell.HorizontalAlignment = 0;
+                        cell.HorizontalAlignment = Element.ALIGN_LEFT;
                         subtable.AddCell(cell);
                         cell = new PdfPCell(new Phrase(dr["saleId"].ToString(), totalFont));
                         cell.BorderWidth = 0f;
                         cell.BorderColor = BaseColor.DARK_GRAY;
-                        cell.HorizontalAlignment = 0;
+                        cell.HorizontalAlignment = Element.ALIGN_LEFT;
                         subtable.AddCell(cell);
                         cell = new PdfPCell(new Phrase("Sale", totalFont));
                         cell.BorderWidth = 0f;
                         cell.BorderColor = BaseColor.DARK_GRAY;
-                        cell.HorizontalAlignment = 0;
+                        cell.HorizontalAlignment = Element.ALIGN_LEFT;
                         subtable.AddCell(cell);
                         cell = new PdfPCell(new Phrase(dr["grandTotal"].ToString(), totalFont));
                         cell.BorderWidth = 0f;
                         cell.BorderColor = BaseColor.DARK_GRAY;
-                        cell.HorizontalAlignment = 1;
+                        cell.HorizontalAlignment = Element.ALIGN_CENTER;
                         subtable.AddCell(cell);
                         cell = new PdfPCell(new Phrase("0.00", totalFont));
                         cell.BorderWidth = 0f;
                         cell.BorderColor = BaseColor.DARK_GRAY;
-                        cell.HorizontalAlignment = 1;
+                        cell.HorizontalAlignment = Element.ALIGN_CENTER;
                         subtable.AddCell(cell);
                         count++;
                         cell = new PdfPCell(new Phrase(count.ToString(), totalFont));
                         cell.BorderWidth = 0f;
                         cell.BorderColor = BaseColor.DARK_GRAY;
-                        cell.HorizontalAlignment = 1;
+                        cell.HorizontalAlignment = Element.ALIGN_CENTER;
                         cell.BackgroundColor = new BaseColor(Color.AntiqueWhite);
                         subtable.AddCell(cell);
                         cell = new PdfPCell(new Phrase(dr["saleDate"].ToString(), totalFont));
                         cell.BorderWidth = 0f;
                         cell.BorderColor = BaseColor.DARK_GRAY;
-                        cell.HorizontalAlignment = 0;
+                        cell.HorizontalAlignment = Element.ALIGN_LEFT;
                         cell.BackgroundColor = new BaseColor(Color.AntiqueWhite);
                         subtable.AddCell(cell);
                         cell = new PdfPCell(new Phrase("Cash Account", totalFont));
                         cell.BorderWidth = 0f;
                         cell.BorderColor = BaseColor.DARK_GRAY;
-                        cell.HorizontalAlignment = 0;
+                        cell.HorizontalAlignment = Element.ALIGN_LEFT;
                         cell.BackgroundColor = new BaseColor(Color.AntiqueWhite);
                         subtable.AddCell(cell);
                         cell = new PdfPCell(new Phrase(dr["saleId"].ToString(), totalFont));
                         cell.BorderWidth = 0f;
                         cell.BorderColor = BaseColor.DARK_GRAY;
-                        cell.HorizontalAlignment = 0;
+                        cell.HorizontalAlignment = Element.ALIGN_LEFT;
                         cell.BackgroundColor = new BaseColor(Color.AntiqueWhite);
                         subtable.AddCell(cell);
                         cell = new PdfPCell(new Phrase("Payment", totalFont));
                         cell.BorderWidth = 0f;
                         cell.BorderColor = BaseColor.DARK_GRAY;
-                        cell.HorizontalAlignment = 0;
+                        cell.HorizontalAlignment = Element.ALIGN_LEFT;
                         cell.BackgroundColor = new BaseColor(Color.AntiqueWhite);
                         subtable.AddCell(cell);
                         cell = new PdfPCell(new Phrase("0.00", totalFont));
                         cell.BorderWidth = 0f;
                         cell.BorderColor = BaseColor.DARK_GRAY;
-                        cell.HorizontalAlignment = 1;
+                        cell.HorizontalAlignment = Element.ALIGN_CENTER;
                         cell.BackgroundColor = new BaseColor(Color.AntiqueWhite);
                         subtable.AddCell(cell);
                         cell = new PdfPCell(new Phrase(dr["paidAmnt"].ToString(), totalFont));
                         cell.BorderWidth = 0f;
                         cell.BorderColor = BaseColor.DARK_GRAY;
-                        cell.HorizontalAlignment = 1;
+                        cell.HorizontalAlignment = Element.ALIGN_CENTER;
                         cell.BackgroundColor = new BaseColor(Color.AntiqueWhite);
                         subtable.AddCell(cell);
                         // The conversion uses the current culture. An empty or non-numeric value
@@ -268,36 +267,36 @@ namespace ElroTix
                     cell = new PdfPCell(new Phrase("Current Balance :", totalFont));
                     cell.BorderWidth = 0f;
                     cell.BorderColor = BaseColor.DARK_GRAY;
-                    cell.HorizontalAlignment = 2;
+                    cell.HorizontalAlignment = Element.ALIGN_RIGHT;
                     subtable.AddCell(cell);
                     cell = new PdfPCell(new Phrase(amount.ToString(), totalFont));
                     cell.BorderWidth = 0f;
                     cell.BorderColor = BaseColor.DARK_GRAY;
-                    cell.HorizontalAlignment = 1;
+                    cell.HorizontalAlignment = Element.ALIGN_CENTER;
                     subtable.AddCell(cell);
                     cell = new PdfPCell(new Phrase(amount1.ToString(), totalFont));
                     cell.BorderWidth = 0f;
                     cell.BorderColor = BaseColor.DARK_GRAY;
-                    cell.HorizontalAlignment = 1;
+                    cell.HorizontalAlignment = Element.ALIGN_CENTER;
                     subtable.AddCell(cell);
                     cell = new PdfPCell(new Phrase("Closing Balance :", totalFont));
                     cell.BorderWidth = 0f;
                     cell.BorderColor = BaseColor.DARK_GRAY;
-                    cell.HorizontalAlignment = 2;
+                    cell.HorizontalAlignment = Element.ALIGN_RIGHT;
                     subtable.AddCell(cell);
                     // Closing balance is debit minus credit. For example, sales of 1500 and
                     // payments of 1200 give 300.
                     cell = new PdfPCell(new Phrase((amount - amount1).ToString(), totalFont));
                     cell.BorderWidth = 0f;
                     cell.BorderColor = BaseColor.DARK_GRAY;
-                    cell.HorizontalAlignment = 1;
+                    cell.HorizontalAlignment = Element.ALIGN_CENTER;
                     subtable.AddCell(cell);
                     // This blank cell fills the third column. A PdfPTable leaves an incomplete row
                     // out of the output.
                     cell = new PdfPCell(new Phrase("", totalFont));
                     cell.BorderWidth = 0f;
                     cell.BorderColor = BaseColor.DARK_GRAY;
-                    cell.HorizontalAlignment = 1;
+                    cell.HorizontalAlignment = Element.ALIGN_CENTER;
                     subtable.AddCell(cell);
                     cell = new PdfPCell(subtable);
                     cell.BorderWidth = 0f;
@@ -306,7 +305,7 @@ namespace ElroTix
                     cell = new PdfPCell(new Phrase("The report generated by " + Application.ProductName, totalFont));
                     cell.BorderWidth = 0f;
                     cell.BorderColor = BaseColor.DARK_GRAY;
-                    cell.HorizontalAlignment = 0;
+                    cell.HorizontalAlignment = Element.ALIGN_LEFT;
                     maintable.AddCell(cell);
                 }
                 dr.Close();

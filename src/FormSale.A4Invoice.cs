@@ -63,91 +63,91 @@ namespace ElroTix
                 PdfPCell cellHeader = new PdfPCell(new Phrase(" ", Font3));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0; //0=Left, 1=Centre, 2=Right
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableHeader.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase(" ", Font3));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableHeader.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase("TAX INVOICE", Font5));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 1;
+                cellHeader.HorizontalAlignment = Element.ALIGN_CENTER;
                 tableHeader.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase(" ", Font3));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.LIGHT_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableHeader.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase(" ", Font3));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableHeader.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase("Invoice No :", Font4));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableHeader.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase(invoiceNo, Font3));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableHeader.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase(globalVar.shopName, Font5));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 1;
+                cellHeader.HorizontalAlignment = Element.ALIGN_CENTER;
                 tableHeader.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase(" ", Font3));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableHeader.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase(" ", Font3));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableHeader.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase("Bill Date     :", Font4));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableHeader.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase(saleDate, Font3));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableHeader.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase(globalVar.shopAddress, Font3));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.LIGHT_GRAY;
-                cellHeader.HorizontalAlignment = 1;
+                cellHeader.HorizontalAlignment = Element.ALIGN_CENTER;
                 tableHeader.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase("PH :", Font4));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableHeader.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase(globalVar.shopContact, Font3));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableHeader.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(tableHeader);
@@ -168,49 +168,49 @@ namespace ElroTix
                 cellHeader = new PdfPCell(new Phrase("Customer Name     :", Font4));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableCustomer.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase(txtbName.Text, Font3));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableCustomer.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase("GSTIN            :", Font4));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableCustomer.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase(txtGst.Text, Font3));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableCustomer.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase("Customer Address :", Font4));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableCustomer.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase(txtbAddress.Text, Font3));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableCustomer.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase("Pescribed by :", Font4));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableCustomer.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase(txtDrnm.Text, Font3));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableCustomer.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(tableCustomer);
@@ -267,7 +267,7 @@ namespace ElroTix
                     }
                     cellHeader.BorderWidth = 0;
                     cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                    cellHeader.HorizontalAlignment = 1;
+                    cellHeader.HorizontalAlignment = Element.ALIGN_CENTER;
                     tableProductHeader.AddCell(cellHeader);
                 }
 
@@ -294,55 +294,55 @@ namespace ElroTix
                     cellHeader = new PdfPCell(new Phrase(r.Cells[0].Value.ToString(), Font3));
                     cellHeader.BorderWidth = 0;
                     cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                    cellHeader.HorizontalAlignment = 1;
+                    cellHeader.HorizontalAlignment = Element.ALIGN_CENTER;
                     tableProduct.AddCell(cellHeader);
 
                     cellHeader = new PdfPCell(new Phrase(r.Cells[1].Value.ToString(), Font3));
                     cellHeader.BorderWidth = 0;
                     cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                    cellHeader.HorizontalAlignment = 0;
+                    cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                     tableProduct.AddCell(cellHeader);
 
                     cellHeader = new PdfPCell(new Phrase(r.Cells["hsnCode"].Value.ToString(), Font3));
                     cellHeader.BorderWidth = 0;
                     cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                    cellHeader.HorizontalAlignment = 1;
+                    cellHeader.HorizontalAlignment = Element.ALIGN_CENTER;
                     tableProduct.AddCell(cellHeader);
 
                     cellHeader = new PdfPCell(new Phrase(r.Cells["batchNo"].Value.ToString(), Font3));
                     cellHeader.BorderWidth = 0;
                     cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                    cellHeader.HorizontalAlignment = 1;
+                    cellHeader.HorizontalAlignment = Element.ALIGN_CENTER;
                     tableProduct.AddCell(cellHeader);
 
                     cellHeader = new PdfPCell(new Phrase(r.Cells[4].Value.ToString(), Font3));
                     cellHeader.BorderWidth = 0;
                     cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                    cellHeader.HorizontalAlignment = 0;
+                    cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                     tableProduct.AddCell(cellHeader);
 
                     cellHeader = new PdfPCell(new Phrase(r.Cells[3].Value.ToString(), Font3));
                     cellHeader.BorderWidth = 0;
                     cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                    cellHeader.HorizontalAlignment = 1;
+                    cellHeader.HorizontalAlignment = Element.ALIGN_CENTER;
                     tableProduct.AddCell(cellHeader);
 
                     cellHeader = new PdfPCell(new Phrase(r.Cells[7].Value.ToString(), Font3));
                     cellHeader.BorderWidth = 0;
                     cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                    cellHeader.HorizontalAlignment = 1;
+                    cellHeader.HorizontalAlignment = Element.ALIGN_CENTER;
                     tableProduct.AddCell(cellHeader);
 
                     cellHeader = new PdfPCell(new Phrase(r.Cells[6].Value.ToString(), Font3));
                     cellHeader.BorderWidth = 0;
                     cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                    cellHeader.HorizontalAlignment = 1;
+                    cellHeader.HorizontalAlignment = Element.ALIGN_CENTER;
                     tableProduct.AddCell(cellHeader);
 
                     cellHeader = new PdfPCell(new Phrase(r.Cells[5].Value.ToString(), Font3));
                     cellHeader.BorderWidth = 0;
                     cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                    cellHeader.HorizontalAlignment = 1;
+                    cellHeader.HorizontalAlignment = Element.ALIGN_CENTER;
                     tableProduct.AddCell(cellHeader);
                 }
 
@@ -363,19 +363,19 @@ namespace ElroTix
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderWidthBottom = 0.5f;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableAmntHeader.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase(" ", Font3));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableAmntHeader.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase("Taxable Amount    :", Font4));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableAmntHeader.AddCell(cellHeader);
 
                 // Totals are copied as the form displays them; nothing is summed or formatted
@@ -384,7 +384,7 @@ namespace ElroTix
                 cellHeader = new PdfPCell(new Phrase(lblTotal.Text, Font3));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableAmntHeader.AddCell(cellHeader);
 
                 // No rule is set under the three amount rows, so they read as one block.
@@ -404,61 +404,61 @@ namespace ElroTix
                 cellHeader = new PdfPCell(new Phrase("Cheque/Ref No. :", Font4));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableCheqHeader.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase(payRef, Font3));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableCheqHeader.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase(" ", Font3));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableCheqHeader.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase("Tax Amount           :", Font4));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableCheqHeader.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase(lblTax.Text, Font3));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableCheqHeader.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase("Bank Name        :", Font4));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableCheqHeader.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase(bankName, Font3));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableCheqHeader.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase(" ", Font3));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableCheqHeader.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase("Discount Amount  :", Font4));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableCheqHeader.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase(txtbTtlDsc.Text, Font3));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableCheqHeader.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(tableCheqHeader);
@@ -475,19 +475,19 @@ namespace ElroTix
                 cellHeader = new PdfPCell(new Phrase(lblAmntWord.Text, Font3));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableAmntWord.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase("NET Amount          :", Font4));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableAmntWord.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase(lblGdTotal.Text, Font3));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableAmntWord.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(tableAmntWord);
@@ -504,25 +504,25 @@ namespace ElroTix
                 cellHeader = new PdfPCell(new Phrase("Paid Amount :", Font4));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 2;
+                cellHeader.HorizontalAlignment = Element.ALIGN_RIGHT;
                 tableTransaction.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase(paidAmnt, Font3));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableTransaction.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase("Due Amount :", Font4));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 2;
+                cellHeader.HorizontalAlignment = Element.ALIGN_RIGHT;
                 tableTransaction.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(new Phrase(dueAmnt, Font3));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableTransaction.AddCell(cellHeader);
 
                 cellHeader = new PdfPCell(tableTransaction);
@@ -534,7 +534,7 @@ namespace ElroTix
                 cellHeader = new PdfPCell(new Phrase("The report generated by " + Application.ProductName, Font3));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
-                cellHeader.HorizontalAlignment = 0;
+                cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableAll.AddCell(cellHeader);
 
                 // Draws the whole invoice at fixed coordinates, x=10 and y=830, on the first page.

@@ -34,9 +34,9 @@ namespace ElroTix
                 // outside that code page will not show.
                 BaseFont bfTimes = BaseFont.CreateFont("c:\\windows\\fonts\\arial.ttf", "Cp1252", false);
                 BaseFont bfTimesBold = BaseFont.CreateFont("c:\\windows\\fonts\\arialbd.ttf", "Cp1252", false);
-                iTextSharp.text.Font normalFont = new iTextSharp.text.Font(bfTimes, 7f, 0, BaseColor.BLACK);
-                iTextSharp.text.Font normalFont1 = new iTextSharp.text.Font(bfTimesBold, 7f, 0, BaseColor.BLACK);
-                iTextSharp.text.Font boldFont1 = new iTextSharp.text.Font(bfTimesBold, 9f, 0, BaseColor.BLACK);
+                iTextSharp.text.Font normalFont = new iTextSharp.text.Font(bfTimes, 7f, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
+                iTextSharp.text.Font normalFont1 = new iTextSharp.text.Font(bfTimesBold, 7f, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
+                iTextSharp.text.Font boldFont1 = new iTextSharp.text.Font(bfTimesBold, 9f, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
                 doc.Open();
 
                 PdfContentByte cb = writer.DirectContent;

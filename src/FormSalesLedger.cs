@@ -77,9 +77,9 @@ namespace ElroTix
 
                 BaseFont baseFont = BaseFont.CreateFont("c:\\windows\\fonts\\arial.ttf", BaseFont.CP1252, false);
                 BaseFont baseFont1 = BaseFont.CreateFont("c:\\windows\\fonts\\arialbd.ttf", BaseFont.CP1252, false);
-                iTextSharp.text.Font pdfFont = new iTextSharp.text.Font(baseFont, 8, 0, BaseColor.BLACK);
-                iTextSharp.text.Font headFont = new iTextSharp.text.Font(baseFont1, 8, 0, BaseColor.BLACK);
-                iTextSharp.text.Font titleFont = new iTextSharp.text.Font(baseFont1, 11, 0, BaseColor.BLACK);
+                iTextSharp.text.Font pdfFont = new iTextSharp.text.Font(baseFont, 8, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
+                iTextSharp.text.Font headFont = new iTextSharp.text.Font(baseFont1, 8, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
+                iTextSharp.text.Font titleFont = new iTextSharp.text.Font(baseFont1, 11, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
                 
                 pdfDoc.Open();
 
@@ -116,7 +116,7 @@ namespace ElroTix
 
                 // The header text is switched to white to show against the DimGray header
                 // background.
-                headFont = new iTextSharp.text.Font(baseFont1, 8, 0, BaseColor.WHITE);
+                headFont = new iTextSharp.text.Font(baseFont1, 8, iTextSharp.text.Font.NORMAL, BaseColor.WHITE);
                 PdfPTable ltable = new PdfPTable(6);
                 float[] htable_widths = new float[] { 50f, 60f, 285f, 80f, 60f, 60f };
                 ltable.SetTotalWidth(htable_widths);
