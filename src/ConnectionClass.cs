@@ -10,8 +10,7 @@ namespace ElroTix
         /// </summary>
         public static SQLiteConnection sqliteConnection()
         {
-            SQLiteConnection con = new SQLiteConnection(BeltaRen_AllinOne.DatabaseInformation.getConnectionString(), true);
-            return con;
+            return new SQLiteConnection(BeltaRen_AllinOne.DatabaseInformation.getConnectionString(), true);
         }
 
     }

@@ -157,7 +157,6 @@ namespace ElroTix
 				var con = ConnectionClass.sqliteConnection();
 				if (con.State == System.Data.ConnectionState.Closed) con.Open();
 				SQLiteCommand cmd = con.CreateCommand();
-				cmd = con.CreateCommand();
 				// payDate is stored as dd/MM/yyyy text and reordered to yyyyMMdd here. BETWEEN
 				// therefore compares strings and includes both end days. Only Sale rows of type
 				// Credit are counted, one row per stored payDate, in date order.
@@ -283,7 +282,6 @@ namespace ElroTix
 
 		private static byte[] AddWatermark(byte[] pdfBytes, BaseFont baseFont)
 		{
-			byte[] result;
 			using (var ms = new MemoryStream(10 * 1024))
 			{
 				using (var pdfReader = new PdfReader(pdfBytes))
@@ -307,10 +305,8 @@ namespace ElroTix
 					}
 				}
 
-				result = ms.ToArray();
+				return ms.ToArray();
 			}
-
-			return result;
 		}
 
 		/// <summary>

@@ -294,7 +294,6 @@ namespace ElroTix
 
         private void btnUpdate_EnabledChanged(object sender, EventArgs e)
         {
-            Button btn = (Button)sender;
             // The back colour marks whether Update is available.
             if (btnUpdate.Enabled == true)
             {
@@ -332,7 +331,6 @@ namespace ElroTix
                     string selectedPath = txtbBackupFile.Text.Replace(selectedFileName, "");
 
 
-                    SQLiteConnection mycon = ConnectionClass.sqliteConnection();
                     
                     // Both safety copies are made before the live file is overwritten, so a failed
                     // copy stops the restore with the current database untouched. File.Copy

@@ -146,7 +146,6 @@ namespace ElroTix
                 if (cn.State == ConnectionState.Closed)
                     cn.Open();
                 SQLiteCommand cmd = cn.CreateCommand();
-                cmd = cn.CreateCommand();
                 // saleDate is stored as dd/MM/yyyy text, so the substr calls rearrange it to
                 // yyyyMMdd. Only in that form does a plain string comparison follow calendar
                 // order. BETWEEN includes both end days.

@@ -263,7 +263,6 @@ namespace ElroTix
                 con.Open();
             }
             SQLiteCommand sqlcmnd = con.CreateCommand();
-            String tDt = DateTime.Now.Year.ToString("0000") + DateTime.Now.Month.ToString("00") + DateTime.Now.Day.ToString("00");
             String sqlText = "select medicine from mediList";
             sqlcmnd.CommandText = sqlText;
 

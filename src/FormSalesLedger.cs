@@ -88,7 +88,7 @@ namespace ElroTix
                 // left and right margins of 10.
                 mtable.TotalWidth = 575f;
 
-                PdfPCell mcell = new PdfPCell(new Phrase((string)("Sales Ledger"), titleFont));
+                PdfPCell mcell = new PdfPCell(new Phrase("Sales Ledger", titleFont));
                 mcell.BorderWidth = 0;
                 mcell.BorderColor = BaseColor.DARK_GRAY;
                 mcell.HorizontalAlignment = Element.ALIGN_CENTER;
