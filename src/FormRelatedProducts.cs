@@ -10,7 +10,7 @@ namespace ElroTix
     /// </summary>
     public class FormRelatedProducts : Form
     {
-        internal DataGridView dgvMoreStock;
+        internal DataGridView dgvRelatedProducts;
         private DataGridViewTextBoxColumn colSerial;
         private DataGridViewTextBoxColumn colProduct;
         private DataGridViewTextBoxColumn colStock;
@@ -23,14 +23,14 @@ namespace ElroTix
 
         private void chooseProduct()
         {
-            if (dgvMoreStock.CurrentRow != null)
+            if (dgvRelatedProducts.CurrentRow != null)
             {
-                productName = dgvMoreStock.CurrentRow.Cells[1].Value.ToString();
+                productName = dgvRelatedProducts.CurrentRow.Cells[1].Value.ToString();
                 Close();
             }
         }
 
-        private void dgvMoreStock_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void dgvRelatedProducts_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex >= 0)
             {
@@ -38,7 +38,7 @@ namespace ElroTix
             }
         }
 
-        private void dgvMoreStock_KeyDown(object sender, KeyEventArgs e)
+        private void dgvRelatedProducts_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter)
             {
@@ -49,27 +49,27 @@ namespace ElroTix
 
         private void InitializeComponent()
         {
-            dgvMoreStock = new DataGridView();
+            dgvRelatedProducts = new DataGridView();
             colSerial = new DataGridViewTextBoxColumn();
             colProduct = new DataGridViewTextBoxColumn();
             colStock = new DataGridViewTextBoxColumn();
-            ((System.ComponentModel.ISupportInitialize)dgvMoreStock).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)dgvRelatedProducts).BeginInit();
             SuspendLayout();
-            // dgvMoreStock
-            dgvMoreStock.AllowUserToAddRows = false;
-            dgvMoreStock.AllowUserToDeleteRows = false;
-            dgvMoreStock.BackgroundColor = Color.Gainsboro;
-            dgvMoreStock.Columns.AddRange(new DataGridViewColumn[] { colSerial, colProduct, colStock });
-            dgvMoreStock.Location = new Point(8, 8);
-            dgvMoreStock.MultiSelect = false;
-            dgvMoreStock.Name = "dgvMoreStock";
-            dgvMoreStock.ReadOnly = true;
-            dgvMoreStock.RowHeadersVisible = false;
-            dgvMoreStock.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            dgvMoreStock.Size = new Size(480, 200);
-            dgvMoreStock.TabIndex = 0;
-            dgvMoreStock.CellDoubleClick += new DataGridViewCellEventHandler(dgvMoreStock_CellDoubleClick);
-            dgvMoreStock.KeyDown += new KeyEventHandler(dgvMoreStock_KeyDown);
+            // dgvRelatedProducts
+            dgvRelatedProducts.AllowUserToAddRows = false;
+            dgvRelatedProducts.AllowUserToDeleteRows = false;
+            dgvRelatedProducts.BackgroundColor = Color.Gainsboro;
+            dgvRelatedProducts.Columns.AddRange(new DataGridViewColumn[] { colSerial, colProduct, colStock });
+            dgvRelatedProducts.Location = new Point(8, 8);
+            dgvRelatedProducts.MultiSelect = false;
+            dgvRelatedProducts.Name = "dgvRelatedProducts";
+            dgvRelatedProducts.ReadOnly = true;
+            dgvRelatedProducts.RowHeadersVisible = false;
+            dgvRelatedProducts.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            dgvRelatedProducts.Size = new Size(480, 200);
+            dgvRelatedProducts.TabIndex = 0;
+            dgvRelatedProducts.CellDoubleClick += new DataGridViewCellEventHandler(dgvRelatedProducts_CellDoubleClick);
+            dgvRelatedProducts.KeyDown += new KeyEventHandler(dgvRelatedProducts_KeyDown);
             colSerial.HeaderText = "Sl No.";
             colSerial.Width = 50;
             colProduct.HeaderText = "Product";
@@ -80,7 +80,7 @@ namespace ElroTix
             AutoScaleDimensions = new SizeF(7F, 17F);
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(496, 216);
-            Controls.Add(dgvMoreStock);
+            Controls.Add(dgvRelatedProducts);
             Font = new Font("Segoe UI", 9.75F);
             FormBorderStyle = FormBorderStyle.FixedSingle;
             MaximizeBox = false;
@@ -89,7 +89,7 @@ namespace ElroTix
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterScreen;
             Text = "Related Products";
-            ((System.ComponentModel.ISupportInitialize)dgvMoreStock).EndInit();
+            ((System.ComponentModel.ISupportInitialize)dgvRelatedProducts).EndInit();
             ResumeLayout(false);
         }
     }

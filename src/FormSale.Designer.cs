@@ -1324,7 +1324,7 @@ namespace ElroTix
             this.txtbTtlDsc.TextChanged += new System.EventHandler(this.txtbTtlDsc_TextChanged);
             this.lblGdTotal.TextChanged += new System.EventHandler(this.lblGdTotal_TextChanged);
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
-            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click_1);
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             this.Load += new System.EventHandler(this.FormSale_Load);
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.FormSale_Paint);
             ((System.ComponentModel.ISupportInitialize)(this.dgvTax)).EndInit();

@@ -210,7 +210,7 @@ namespace ElroTix
         /// Clears every field and line, then asks for a fresh invoice number after lblInvoice is
         /// emptied, and leaves update mode.
         /// </summary>
-        private void btnCancel_Click_1(object sender, EventArgs e)
+        private void btnCancel_Click(object sender, EventArgs e)
         {
             ResetField();
             dgvSales.Rows.Clear();

@@ -280,8 +280,8 @@ namespace ElroTix
             if (genericName != "" && genericName != "N.A")
             {
                 using FormRelatedProducts frpsc = new FormRelatedProducts();
-                frpsc.dgvMoreStock.RowsDefaultCellStyle.BackColor = Color.AntiqueWhite;
-                frpsc.dgvMoreStock.AlternatingRowsDefaultCellStyle.BackColor = Color.FromArgb(255, 255, 255);
+                frpsc.dgvRelatedProducts.RowsDefaultCellStyle.BackColor = Color.AntiqueWhite;
+                frpsc.dgvRelatedProducts.AlternatingRowsDefaultCellStyle.BackColor = Color.FromArgb(255, 255, 255);
                 SQLiteConnection sqlite_conn = ConnectionClass.sqliteConnection();
                 if (sqlite_conn.State == ConnectionState.Closed)
                 {
@@ -314,7 +314,7 @@ namespace ElroTix
                                 stockAvl = drr["rtlStock"].ToString() + " " + drr["itemSubType"].ToString();
                             }
                         }
-                        frpsc.dgvMoreStock.Rows.Add(frpsc.dgvMoreStock.Rows.Count + 1, drr["medicine"].ToString(), stockAvl);
+                        frpsc.dgvRelatedProducts.Rows.Add(frpsc.dgvRelatedProducts.Rows.Count + 1, drr["medicine"].ToString(), stockAvl);
                     }
                 }
                 drr.Close();

@@ -20,7 +20,7 @@ namespace ElroTix
         internal Label label1;
         internal TextBox txtbPercent;
         internal Button btnReset;
-        internal Button btnAddWeight;
+        internal Button btnAddTax;
         internal DataGridView dgvTax;
         private Label label2;
         private DataGridViewTextBoxColumn Column1;
@@ -61,7 +61,7 @@ namespace ElroTix
             if (txtbPercent.Text == "") txtbPercent.Text = (0d).ToString("0.00");
         }
 
-        private void btnAddWeight_Click(object sender, EventArgs e)
+        private void btnAddTax_Click(object sender, EventArgs e)
         {
             if (txtbName.Text == "")
             {
@@ -209,7 +209,7 @@ namespace ElroTix
             label1 = new Label();
             txtbPercent = new TextBox();
             btnReset = new Button();
-            btnAddWeight = new Button();
+            btnAddTax = new Button();
             dgvTax = new DataGridView();
             Column1 = new DataGridViewTextBoxColumn();
             brrName = new DataGridViewTextBoxColumn();
@@ -286,22 +286,22 @@ namespace ElroTix
             btnReset.UseVisualStyleBackColor = false;
             btnReset.Click += btnReset_Click;
             // 
-            // btnAddWeight
+            // btnAddTax
             // 
-            btnAddWeight.BackColor = Color.FromArgb(45, 58, 66);
-            btnAddWeight.Cursor = Cursors.Hand;
-            btnAddWeight.FlatAppearance.BorderColor = Color.DarkGray;
-            btnAddWeight.FlatAppearance.BorderSize = 2;
-            btnAddWeight.FlatStyle = FlatStyle.Flat;
-            btnAddWeight.Font = new Font("Segoe UI Semibold", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            btnAddWeight.ForeColor = Color.White;
-            btnAddWeight.Location = new Point(159, 60);
-            btnAddWeight.Name = "btnAddWeight";
-            btnAddWeight.Size = new Size(87, 30);
-            btnAddWeight.TabIndex = 2;
-            btnAddWeight.Text = "Add";
-            btnAddWeight.UseVisualStyleBackColor = false;
-            btnAddWeight.Click += btnAddWeight_Click;
+            btnAddTax.BackColor = Color.FromArgb(45, 58, 66);
+            btnAddTax.Cursor = Cursors.Hand;
+            btnAddTax.FlatAppearance.BorderColor = Color.DarkGray;
+            btnAddTax.FlatAppearance.BorderSize = 2;
+            btnAddTax.FlatStyle = FlatStyle.Flat;
+            btnAddTax.Font = new Font("Segoe UI Semibold", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
+            btnAddTax.ForeColor = Color.White;
+            btnAddTax.Location = new Point(159, 60);
+            btnAddTax.Name = "btnAddTax";
+            btnAddTax.Size = new Size(87, 30);
+            btnAddTax.TabIndex = 2;
+            btnAddTax.Text = "Add";
+            btnAddTax.UseVisualStyleBackColor = false;
+            btnAddTax.Click += btnAddTax_Click;
             // 
             // dgvTax
             // 
@@ -428,7 +428,7 @@ namespace ElroTix
             Controls.Add(label2);
             Controls.Add(dgvTax);
             Controls.Add(btnReset);
-            Controls.Add(btnAddWeight);
+            Controls.Add(btnAddTax);
             Controls.Add(label1);
             Controls.Add(txtbPercent);
             Controls.Add(label6);

@@ -124,9 +124,9 @@ namespace Tests
             Dialogs.Run(() => Call(sale, "lnklblRelateds_LinkClicked", null, null), form =>
             {
                 FormRelatedProducts shown = (FormRelatedProducts)form;
-                offered = shown.dgvMoreStock.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value.ToString()).ToList();
-                shown.dgvMoreStock.CurrentCell = shown.dgvMoreStock.Rows[0].Cells[1];
-                Call(shown, "dgvMoreStock_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                offered = shown.dgvRelatedProducts.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value.ToString()).ToList();
+                shown.dgvRelatedProducts.CurrentCell = shown.dgvRelatedProducts.Rows[0].Cells[1];
+                Call(shown, "dgvRelatedProducts_KeyDown", null, new KeyEventArgs(Keys.Enter));
             });
             Assert.Equal(new[] { "1", "FEVERCARE 500 TAB", "6 STRIP & 3 TAB" }, offered);
             Assert.Equal("FEVERCARE 500 TAB", sale.txtbProdName.Text);
@@ -199,7 +199,7 @@ namespace Tests
 
             Execute("insert into salesInfo (saleId, saleDate) values ('x', @p0)", DateTime.Now.ToString("dd'/'MM'/'yyyy"));
             sale.txtbName.Text = "ASHA";
-            Call(sale, "btnCancel_Click_1", null, EventArgs.Empty);
+            Call(sale, "btnCancel_Click", null, EventArgs.Empty);
             Assert.Empty(sale.dgvSales.Rows);
             Assert.Equal(new[] { "", "N.A", "0.00", "0.00", "Amount in Words" }, new[] { sale.txtbName.Text, sale.txtGst.Text, sale.lblTotal.Text, sale.lblGdTotal.Text, sale.lblAmntWord.Text });
             Assert.EndsWith("/2", sale.txtbInvoice.Text);

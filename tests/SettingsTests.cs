@@ -19,12 +19,12 @@ namespace Tests
             {
                 FormTaxSetting tax = (FormTaxSetting)form;
                 listed = tax.dgvTax.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + " " + r.Cells[2].Value).ToList();
-                messages.AddRange(Dialogs.Run(() => tax.btnAddWeight.PerformClick()));
+                messages.AddRange(Dialogs.Run(() => tax.btnAddTax.PerformClick()));
                 tax.txtbName.Text = "CGST";
-                messages.AddRange(Dialogs.Run(() => tax.btnAddWeight.PerformClick()));
+                messages.AddRange(Dialogs.Run(() => tax.btnAddTax.PerformClick()));
                 tax.txtbName.Text = "IGST";
                 tax.txtbPercent.Text = "12";
-                messages.AddRange(Dialogs.Run(() => tax.btnAddWeight.PerformClick()));
+                messages.AddRange(Dialogs.Run(() => tax.btnAddTax.PerformClick()));
                 tax.dgvTax.CurrentCell = tax.dgvTax.Rows[1].Cells[0];
                 messages.AddRange(Dialogs.Run(() => Call(tax, "deleteToolStripMenuItem_Click", null, EventArgs.Empty)));
                 tax.Close();
