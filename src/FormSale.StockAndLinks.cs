@@ -248,9 +248,9 @@ namespace ElroTix
 
         private void lnkLblTax_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            using FormTaxSetting ftxsc = new FormTaxSetting();
-            ftxsc.dgvTax.RowsDefaultCellStyle.BackColor = Color.AntiqueWhite;
-            ftxsc.dgvTax.AlternatingRowsDefaultCellStyle.BackColor = Color.FromArgb(255, 255, 255);
+            using FormTaxSetting frmTax = new FormTaxSetting();
+            frmTax.dgvTax.RowsDefaultCellStyle.BackColor = Color.AntiqueWhite;
+            frmTax.dgvTax.AlternatingRowsDefaultCellStyle.BackColor = Color.FromArgb(255, 255, 255);
             SQLiteConnection sqlite_conn = ConnectionClass.sqliteConnection();
             if (sqlite_conn.State == ConnectionState.Closed)
             {
@@ -264,12 +264,12 @@ namespace ElroTix
             {
                 while (drs.Read())
                 {
-                    ftxsc.dgvTax.Rows.Add(drs["taxId"].ToString(), drs["taxName"].ToString(), drs["taxPercent"].ToString());
+                    frmTax.dgvTax.Rows.Add(drs["taxId"].ToString(), drs["taxName"].ToString(), drs["taxPercent"].ToString());
                 }
             }
             drs.Close();
             sqlite_conn.Close();
-            ftxsc.ShowDialog();
+            frmTax.ShowDialog();
             // Reloads the taxes after the dialog closes, so any edits apply to this sale.
             getTaxDetails();
         }
@@ -279,9 +279,9 @@ namespace ElroTix
             // Without a composition, or with "N.A", no substitute search is made.
             if (genericName != "" && genericName != "N.A")
             {
-                using FormRelatedProducts frpsc = new FormRelatedProducts();
-                frpsc.dgvRelatedProducts.RowsDefaultCellStyle.BackColor = Color.AntiqueWhite;
-                frpsc.dgvRelatedProducts.AlternatingRowsDefaultCellStyle.BackColor = Color.FromArgb(255, 255, 255);
+                using FormRelatedProducts frmRelatedProducts = new FormRelatedProducts();
+                frmRelatedProducts.dgvRelatedProducts.RowsDefaultCellStyle.BackColor = Color.AntiqueWhite;
+                frmRelatedProducts.dgvRelatedProducts.AlternatingRowsDefaultCellStyle.BackColor = Color.FromArgb(255, 255, 255);
                 SQLiteConnection sqlite_conn = ConnectionClass.sqliteConnection();
                 if (sqlite_conn.State == ConnectionState.Closed)
                 {
@@ -314,16 +314,16 @@ namespace ElroTix
                                 stockAvl = drr["rtlStock"].ToString() + " " + drr["itemSubType"].ToString();
                             }
                         }
-                        frpsc.dgvRelatedProducts.Rows.Add(frpsc.dgvRelatedProducts.Rows.Count + 1, drr["medicine"].ToString(), stockAvl);
+                        frmRelatedProducts.dgvRelatedProducts.Rows.Add(frmRelatedProducts.dgvRelatedProducts.Rows.Count + 1, drr["medicine"].ToString(), stockAvl);
                     }
                 }
                 drr.Close();
                 sqlite_conn.Close();
-                frpsc.ShowDialog();
+                frmRelatedProducts.ShowDialog();
                 // An empty productName means the dialog closed without a choice.
-                if (frpsc.productName != "")
+                if (frmRelatedProducts.productName != "")
                 {
-                    txtbProdName.Text = frpsc.productName;
+                    txtbProdName.Text = frmRelatedProducts.productName;
                     getProductDetails();
                 }
             }
@@ -355,7 +355,7 @@ namespace ElroTix
             SQLiteCommand sqlite_cmd = sqlite_conn.CreateCommand();
             sqlite_cmd.CommandText = "select * from productSetting";
             SQLiteDataReader drU = sqlite_cmd.ExecuteReader();
-            using FormProductSetting fpsc = new FormProductSetting();
+            using FormProductSetting frmProductSetting = new FormProductSetting();
             if (drU.HasRows)
             {
                 while (drU.Read())
@@ -366,9 +366,9 @@ namespace ElroTix
                     // The flag is compared as the text "True".
                     if (drU["invAuto"].ToString() == "True")
                     {
-                        fpsc.chkbAuto.Checked = true;
-                        fpsc.txtbPrefix.Text = drU["invPrefix"].ToString();
-                        fpsc.txtbPrefix.Enabled = true;
+                        frmProductSetting.chkbAuto.Checked = true;
+                        frmProductSetting.txtbPrefix.Text = drU["invPrefix"].ToString();
+                        frmProductSetting.txtbPrefix.Enabled = true;
                     }
                 }
             }
@@ -377,13 +377,13 @@ namespace ElroTix
             if (units != "")
             {
                 // Units are stored as one string separated by '~'.
-                fpsc.lstbUnits.Items.AddRange(units.Split('~'));
+                frmProductSetting.lstbUnits.Items.AddRange(units.Split('~'));
             }
             if (weights != "")
             {
-                fpsc.lstbWeight.Items.AddRange(weights.Split('~'));
+                frmProductSetting.lstbWeight.Items.AddRange(weights.Split('~'));
             }
-            fpsc.ShowDialog();
+            frmProductSetting.ShowDialog();
             // Builds the invoice number again, so a changed prefix or auto setting applies to it.
             InvoiceGenerate();
         }
