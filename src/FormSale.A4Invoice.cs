@@ -35,10 +35,10 @@ namespace ElroTix
                 // substitute.
                 BaseFont basefont = iTextSharp.text.pdf.BaseFont.CreateFont("c:\\windows\\fonts\\arial.ttf", iTextSharp.text.pdf.BaseFont.CP1252, false);
                 BaseFont basefontBold = iTextSharp.text.pdf.BaseFont.CreateFont("c:\\windows\\fonts\\arialbd.ttf", iTextSharp.text.pdf.BaseFont.CP1252, false);
-                iTextSharp.text.Font Font3 = new iTextSharp.text.Font(basefont, 7, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
+                iTextSharp.text.Font normalFont = new iTextSharp.text.Font(basefont, 7, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
                 // The bold look comes from arialbd.ttf; the style flag stays NORMAL.
-                iTextSharp.text.Font Font4 = new iTextSharp.text.Font(basefontBold, 7, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
-                iTextSharp.text.Font Font5 = new iTextSharp.text.Font(basefontBold, 9, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
+                iTextSharp.text.Font boldFont = new iTextSharp.text.Font(basefontBold, 7, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
+                iTextSharp.text.Font titleFont = new iTextSharp.text.Font(basefontBold, 9, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
 
                 // The writer must exist before Open so it receives the document. DirectContent can
                 // only be drawn on after Open.
@@ -60,91 +60,91 @@ namespace ElroTix
                 // of five, which stacks TAX INVOICE, the shop name and the shop address in the
                 // wide middle column. Adding or removing one cell shifts every cell after it, and
                 // a row left short of five cells is not drawn.
-                PdfPCell cellHeader = new PdfPCell(new Phrase(" ", Font3));
+                PdfPCell cellHeader = new PdfPCell(new Phrase(" ", normalFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableHeader.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase(" ", Font3));
+                cellHeader = new PdfPCell(new Phrase(" ", normalFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableHeader.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase("TAX INVOICE", Font5));
+                cellHeader = new PdfPCell(new Phrase("TAX INVOICE", titleFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_CENTER;
                 tableHeader.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase(" ", Font3));
+                cellHeader = new PdfPCell(new Phrase(" ", normalFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.LIGHT_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableHeader.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase(" ", Font3));
+                cellHeader = new PdfPCell(new Phrase(" ", normalFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableHeader.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase("Invoice No :", Font4));
+                cellHeader = new PdfPCell(new Phrase("Invoice No :", boldFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableHeader.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase(invoiceNo, Font3));
+                cellHeader = new PdfPCell(new Phrase(invoiceNo, normalFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableHeader.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase(globalVar.shopName, Font5));
+                cellHeader = new PdfPCell(new Phrase(globalVar.shopName, titleFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_CENTER;
                 tableHeader.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase(" ", Font3));
+                cellHeader = new PdfPCell(new Phrase(" ", normalFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableHeader.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase(" ", Font3));
+                cellHeader = new PdfPCell(new Phrase(" ", normalFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableHeader.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase("Bill Date     :", Font4));
+                cellHeader = new PdfPCell(new Phrase("Bill Date     :", boldFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableHeader.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase(saleDate, Font3));
+                cellHeader = new PdfPCell(new Phrase(saleDate, normalFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableHeader.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase(globalVar.shopAddress, Font3));
+                cellHeader = new PdfPCell(new Phrase(globalVar.shopAddress, normalFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.LIGHT_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_CENTER;
                 tableHeader.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase("PH :", Font4));
+                cellHeader = new PdfPCell(new Phrase("PH :", boldFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableHeader.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase(globalVar.shopContact, Font3));
+                cellHeader = new PdfPCell(new Phrase(globalVar.shopContact, normalFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
@@ -165,49 +165,49 @@ namespace ElroTix
                 float[] widthsCustomer = new float[] { 75f, 345f, 55f, 100f };
                 tableCustomer.SetTotalWidth(widthsCustomer);
 
-                cellHeader = new PdfPCell(new Phrase("Customer Name     :", Font4));
+                cellHeader = new PdfPCell(new Phrase("Customer Name     :", boldFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableCustomer.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase(txtbName.Text, Font3));
+                cellHeader = new PdfPCell(new Phrase(txtbName.Text, normalFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableCustomer.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase("GSTIN            :", Font4));
+                cellHeader = new PdfPCell(new Phrase("GSTIN            :", boldFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableCustomer.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase(txtGst.Text, Font3));
+                cellHeader = new PdfPCell(new Phrase(txtGst.Text, normalFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableCustomer.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase("Customer Address :", Font4));
+                cellHeader = new PdfPCell(new Phrase("Customer Address :", boldFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableCustomer.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase(txtbAddress.Text, Font3));
+                cellHeader = new PdfPCell(new Phrase(txtbAddress.Text, normalFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableCustomer.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase("Pescribed by :", Font4));
+                cellHeader = new PdfPCell(new Phrase("Pescribed by :", boldFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableCustomer.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase(txtDrnm.Text, Font3));
+                cellHeader = new PdfPCell(new Phrase(txtDrnm.Text, normalFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
@@ -231,39 +231,39 @@ namespace ElroTix
                 {
                     if (i == 1)
                     {
-                        cellHeader = new PdfPCell(new Phrase("Sl No.", Font4));
+                        cellHeader = new PdfPCell(new Phrase("Sl No.", boldFont));
                     }
                     else if (i == 2)
                     {
-                        cellHeader = new PdfPCell(new Phrase("Product Name", Font4));
+                        cellHeader = new PdfPCell(new Phrase("Product Name", boldFont));
                     }
                     else if (i == 3)
                     {
-                        cellHeader = new PdfPCell(new Phrase("HSN", Font4));
+                        cellHeader = new PdfPCell(new Phrase("HSN", boldFont));
                     }
                     else if (i == 4)
                     {
-                        cellHeader = new PdfPCell(new Phrase("Batch No", Font4));
+                        cellHeader = new PdfPCell(new Phrase("Batch No", boldFont));
                     }
                     else if (i == 5)
                     {
-                        cellHeader = new PdfPCell(new Phrase("Quantity", Font4));
+                        cellHeader = new PdfPCell(new Phrase("Quantity", boldFont));
                     }
                     else if (i == 6)
                     {
-                        cellHeader = new PdfPCell(new Phrase("Sale Rate", Font4));
+                        cellHeader = new PdfPCell(new Phrase("Sale Rate", boldFont));
                     }
                     else if (i == 7)
                     {
-                        cellHeader = new PdfPCell(new Phrase("Tax(%)", Font4));
+                        cellHeader = new PdfPCell(new Phrase("Tax(%)", boldFont));
                     }
                     else if (i == 8)
                     {
-                        cellHeader = new PdfPCell(new Phrase("Discount(%)", Font4));
+                        cellHeader = new PdfPCell(new Phrase("Discount(%)", boldFont));
                     }
                     else if (i == 9)
                     {
-                        cellHeader = new PdfPCell(new Phrase("Total Price", Font4));
+                        cellHeader = new PdfPCell(new Phrase("Total Price", boldFont));
                     }
                     cellHeader.BorderWidth = 0;
                     cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
@@ -291,55 +291,55 @@ namespace ElroTix
                 // changes what prints under each heading.
                 foreach (DataGridViewRow r in dgvSales.Rows)
                 {
-                    cellHeader = new PdfPCell(new Phrase(r.Cells[0].Value.ToString(), Font3));
+                    cellHeader = new PdfPCell(new Phrase(r.Cells[0].Value.ToString(), normalFont));
                     cellHeader.BorderWidth = 0;
                     cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                     cellHeader.HorizontalAlignment = Element.ALIGN_CENTER;
                     tableProduct.AddCell(cellHeader);
 
-                    cellHeader = new PdfPCell(new Phrase(r.Cells[1].Value.ToString(), Font3));
+                    cellHeader = new PdfPCell(new Phrase(r.Cells[1].Value.ToString(), normalFont));
                     cellHeader.BorderWidth = 0;
                     cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                     cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                     tableProduct.AddCell(cellHeader);
 
-                    cellHeader = new PdfPCell(new Phrase(r.Cells["hsnCode"].Value.ToString(), Font3));
+                    cellHeader = new PdfPCell(new Phrase(r.Cells["hsnCode"].Value.ToString(), normalFont));
                     cellHeader.BorderWidth = 0;
                     cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                     cellHeader.HorizontalAlignment = Element.ALIGN_CENTER;
                     tableProduct.AddCell(cellHeader);
 
-                    cellHeader = new PdfPCell(new Phrase(r.Cells["batchNo"].Value.ToString(), Font3));
+                    cellHeader = new PdfPCell(new Phrase(r.Cells["batchNo"].Value.ToString(), normalFont));
                     cellHeader.BorderWidth = 0;
                     cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                     cellHeader.HorizontalAlignment = Element.ALIGN_CENTER;
                     tableProduct.AddCell(cellHeader);
 
-                    cellHeader = new PdfPCell(new Phrase(r.Cells[4].Value.ToString(), Font3));
+                    cellHeader = new PdfPCell(new Phrase(r.Cells[4].Value.ToString(), normalFont));
                     cellHeader.BorderWidth = 0;
                     cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                     cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                     tableProduct.AddCell(cellHeader);
 
-                    cellHeader = new PdfPCell(new Phrase(r.Cells[3].Value.ToString(), Font3));
+                    cellHeader = new PdfPCell(new Phrase(r.Cells[3].Value.ToString(), normalFont));
                     cellHeader.BorderWidth = 0;
                     cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                     cellHeader.HorizontalAlignment = Element.ALIGN_CENTER;
                     tableProduct.AddCell(cellHeader);
 
-                    cellHeader = new PdfPCell(new Phrase(r.Cells[7].Value.ToString(), Font3));
+                    cellHeader = new PdfPCell(new Phrase(r.Cells[7].Value.ToString(), normalFont));
                     cellHeader.BorderWidth = 0;
                     cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                     cellHeader.HorizontalAlignment = Element.ALIGN_CENTER;
                     tableProduct.AddCell(cellHeader);
 
-                    cellHeader = new PdfPCell(new Phrase(r.Cells[6].Value.ToString(), Font3));
+                    cellHeader = new PdfPCell(new Phrase(r.Cells[6].Value.ToString(), normalFont));
                     cellHeader.BorderWidth = 0;
                     cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                     cellHeader.HorizontalAlignment = Element.ALIGN_CENTER;
                     tableProduct.AddCell(cellHeader);
 
-                    cellHeader = new PdfPCell(new Phrase(r.Cells[5].Value.ToString(), Font3));
+                    cellHeader = new PdfPCell(new Phrase(r.Cells[5].Value.ToString(), normalFont));
                     cellHeader.BorderWidth = 0;
                     cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                     cellHeader.HorizontalAlignment = Element.ALIGN_CENTER;
@@ -359,20 +359,20 @@ namespace ElroTix
                 tableAmntHeader.SetTotalWidth(widthsAmntHeader);
 
                 // This cell has its own bottom rule so that only the heading is underlined.
-                cellHeader = new PdfPCell(new Phrase("Transaction Information", Font4));
+                cellHeader = new PdfPCell(new Phrase("Transaction Information", boldFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderWidthBottom = 0.5f;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableAmntHeader.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase(" ", Font3));
+                cellHeader = new PdfPCell(new Phrase(" ", normalFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableAmntHeader.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase("Taxable Amount    :", Font4));
+                cellHeader = new PdfPCell(new Phrase("Taxable Amount    :", boldFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
@@ -381,7 +381,7 @@ namespace ElroTix
                 // Totals are copied as the form displays them; nothing is summed or formatted
                 // here. The labels must be up to date before this method runs, or the PDF will
                 // disagree with the item lines.
-                cellHeader = new PdfPCell(new Phrase(lblTotal.Text, Font3));
+                cellHeader = new PdfPCell(new Phrase(lblTotal.Text, normalFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
@@ -401,61 +401,61 @@ namespace ElroTix
                 float[] widthsCheqHeader = new float[] { 65f, 100f, 295f, 70f, 45f };
                 tableCheqHeader.SetTotalWidth(widthsCheqHeader);
 
-                cellHeader = new PdfPCell(new Phrase("Cheque/Ref No. :", Font4));
+                cellHeader = new PdfPCell(new Phrase("Cheque/Ref No. :", boldFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableCheqHeader.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase(payRef, Font3));
+                cellHeader = new PdfPCell(new Phrase(payRef, normalFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableCheqHeader.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase(" ", Font3));
+                cellHeader = new PdfPCell(new Phrase(" ", normalFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableCheqHeader.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase("Tax Amount           :", Font4));
+                cellHeader = new PdfPCell(new Phrase("Tax Amount           :", boldFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableCheqHeader.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase(lblTax.Text, Font3));
+                cellHeader = new PdfPCell(new Phrase(lblTax.Text, normalFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableCheqHeader.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase("Bank Name        :", Font4));
+                cellHeader = new PdfPCell(new Phrase("Bank Name        :", boldFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableCheqHeader.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase(bankName, Font3));
+                cellHeader = new PdfPCell(new Phrase(bankName, normalFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableCheqHeader.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase(" ", Font3));
+                cellHeader = new PdfPCell(new Phrase(" ", normalFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableCheqHeader.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase("Discount Amount  :", Font4));
+                cellHeader = new PdfPCell(new Phrase("Discount Amount  :", boldFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableCheqHeader.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase(txtbTtlDsc.Text, Font3));
+                cellHeader = new PdfPCell(new Phrase(txtbTtlDsc.Text, normalFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
@@ -472,19 +472,19 @@ namespace ElroTix
 
                 // The amount in words gets 460 of the 575 pt, so longer text wraps within this
                 // cell.
-                cellHeader = new PdfPCell(new Phrase(lblAmntWord.Text, Font3));
+                cellHeader = new PdfPCell(new Phrase(lblAmntWord.Text, normalFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableAmntWord.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase("NET Amount          :", Font4));
+                cellHeader = new PdfPCell(new Phrase("NET Amount          :", boldFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableAmntWord.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase(lblGdTotal.Text, Font3));
+                cellHeader = new PdfPCell(new Phrase(lblGdTotal.Text, normalFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
@@ -501,25 +501,25 @@ namespace ElroTix
                 tableTransaction.SetTotalWidth(widthsTransaction);
 
                 // Right-aligned inside the wide 290 column so the label sits beside its value.
-                cellHeader = new PdfPCell(new Phrase("Paid Amount :", Font4));
+                cellHeader = new PdfPCell(new Phrase("Paid Amount :", boldFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_RIGHT;
                 tableTransaction.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase(paidAmnt, Font3));
+                cellHeader = new PdfPCell(new Phrase(paidAmnt, normalFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
                 tableTransaction.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase("Due Amount :", Font4));
+                cellHeader = new PdfPCell(new Phrase("Due Amount :", boldFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_RIGHT;
                 tableTransaction.AddCell(cellHeader);
 
-                cellHeader = new PdfPCell(new Phrase(dueAmnt, Font3));
+                cellHeader = new PdfPCell(new Phrase(dueAmnt, normalFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;
@@ -531,7 +531,7 @@ namespace ElroTix
                 tableAll.AddCell(cellHeader);
 
                 // ProductName is read from the assembly's attributes.
-                cellHeader = new PdfPCell(new Phrase("The report generated by " + Application.ProductName, Font3));
+                cellHeader = new PdfPCell(new Phrase("The report generated by " + Application.ProductName, normalFont));
                 cellHeader.BorderWidth = 0;
                 cellHeader.BorderColor = iTextSharp.text.BaseColor.DARK_GRAY;
                 cellHeader.HorizontalAlignment = Element.ALIGN_LEFT;

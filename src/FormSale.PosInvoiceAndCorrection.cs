@@ -32,11 +32,11 @@ namespace ElroTix
                 PdfWriter writer = PdfWriter.GetInstance(doc, fs);
                 // Fonts load from a fixed Windows path and are not embedded. With Cp1252, text
                 // outside that code page will not show.
-                BaseFont bfTimes = BaseFont.CreateFont("c:\\windows\\fonts\\arial.ttf", "Cp1252", false);
-                BaseFont bfTimesBold = BaseFont.CreateFont("c:\\windows\\fonts\\arialbd.ttf", "Cp1252", false);
-                iTextSharp.text.Font normalFont = new iTextSharp.text.Font(bfTimes, 7f, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
-                iTextSharp.text.Font normalFont1 = new iTextSharp.text.Font(bfTimesBold, 7f, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
-                iTextSharp.text.Font boldFont1 = new iTextSharp.text.Font(bfTimesBold, 9f, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
+                BaseFont bfArial = BaseFont.CreateFont("c:\\windows\\fonts\\arial.ttf", "Cp1252", false);
+                BaseFont bfArialBold = BaseFont.CreateFont("c:\\windows\\fonts\\arialbd.ttf", "Cp1252", false);
+                iTextSharp.text.Font normalFont = new iTextSharp.text.Font(bfArial, 7f, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
+                iTextSharp.text.Font boldFont = new iTextSharp.text.Font(bfArialBold, 7f, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
+                iTextSharp.text.Font titleFont = new iTextSharp.text.Font(bfArialBold, 9f, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
                 doc.Open();
 
                 PdfContentByte cb = writer.DirectContent;
@@ -46,13 +46,13 @@ namespace ElroTix
                 PdfPTable tbl = new PdfPTable(1);
                 tbl.TotalWidth = 189f;
 
-                PdfPCell cell = new PdfPCell(new Phrase("TAX INVOICE", boldFont1));
+                PdfPCell cell = new PdfPCell(new Phrase("TAX INVOICE", titleFont));
                 cell.BorderWidth = 0;
                 cell.BorderColor = BaseColor.DARK_GRAY;
                 cell.HorizontalAlignment = Element.ALIGN_CENTER;
                 tbl.AddCell(cell);
 
-                cell = new PdfPCell(new Phrase(globalVar.shopName, boldFont1));
+                cell = new PdfPCell(new Phrase(globalVar.shopName, titleFont));
                 cell.BorderWidth = 0;
                 cell.BorderColor = BaseColor.DARK_GRAY;
                 cell.HorizontalAlignment = Element.ALIGN_CENTER;
@@ -64,13 +64,13 @@ namespace ElroTix
                 cell.HorizontalAlignment = Element.ALIGN_CENTER;
                 tbl.AddCell(cell);
 
-                cell = new PdfPCell(new Phrase("PH : " + globalVar.shopContact, normalFont1));
+                cell = new PdfPCell(new Phrase("PH : " + globalVar.shopContact, boldFont));
                 cell.BorderWidth = 0;
                 cell.BorderColor = BaseColor.DARK_GRAY;
                 cell.HorizontalAlignment = Element.ALIGN_CENTER;
                 tbl.AddCell(cell);
 
-                cell = new PdfPCell(new Phrase("Invoice No : " + invoiceNo, normalFont1));
+                cell = new PdfPCell(new Phrase("Invoice No : " + invoiceNo, boldFont));
                 cell.BorderWidth = 0;
                 cell.BorderColor = BaseColor.DARK_GRAY;
                 cell.HorizontalAlignment = Element.ALIGN_LEFT;
@@ -78,7 +78,7 @@ namespace ElroTix
 
                 // Uses the saleDate field, not dtpDate, so that field must be set before this
                 // method is called.
-                cell = new PdfPCell(new Phrase("Bill Date : " + saleDate, normalFont1));
+                cell = new PdfPCell(new Phrase("Bill Date : " + saleDate, boldFont));
                 cell.BorderWidth = 0;
                 cell.BorderColor = BaseColor.DARK_GRAY;
                 cell.HorizontalAlignment = Element.ALIGN_LEFT;
@@ -115,17 +115,17 @@ namespace ElroTix
                 for (int i = 1; i <= 6; i++)
                 {
                     if (i == 1)
-                        cell = new PdfPCell(new Phrase("Product", normalFont1));
+                        cell = new PdfPCell(new Phrase("Product", boldFont));
                     else if (i == 2)
-                        cell = new PdfPCell(new Phrase("Qty", normalFont1));
+                        cell = new PdfPCell(new Phrase("Qty", boldFont));
                     else if (i == 3)
-                        cell = new PdfPCell(new Phrase("Sl. Rate", normalFont1));
+                        cell = new PdfPCell(new Phrase("Sl. Rate", boldFont));
                     else if (i == 4)
-                        cell = new PdfPCell(new Phrase("Tax(%)", normalFont1));
+                        cell = new PdfPCell(new Phrase("Tax(%)", boldFont));
                     else if (i == 5)
-                        cell = new PdfPCell(new Phrase("Dsc(%)", normalFont1));
+                        cell = new PdfPCell(new Phrase("Dsc(%)", boldFont));
                     else if (i == 6)
-                        cell = new PdfPCell(new Phrase("Total", normalFont1));
+                        cell = new PdfPCell(new Phrase("Total", boldFont));
                     cell.BorderWidth = 0;
                     cell.BorderColor = BaseColor.DARK_GRAY;
                     cell.HorizontalAlignment = Element.ALIGN_CENTER;
@@ -202,7 +202,7 @@ namespace ElroTix
                 cell.BorderColor = BaseColor.DARK_GRAY;
                 cell.HorizontalAlignment = Element.ALIGN_LEFT;
                 itemDet.AddCell(cell);
-                cell = new PdfPCell(new Phrase("Taxable Amount : " + lblTotal.Text, normalFont1));
+                cell = new PdfPCell(new Phrase("Taxable Amount : " + lblTotal.Text, boldFont));
                 cell.BorderWidth = 0;
                 cell.BorderColor = BaseColor.DARK_GRAY;
                 cell.HorizontalAlignment = Element.ALIGN_RIGHT;
@@ -213,7 +213,7 @@ namespace ElroTix
                 cell.BorderColor = BaseColor.DARK_GRAY;
                 cell.HorizontalAlignment = Element.ALIGN_LEFT;
                 itemDet.AddCell(cell);
-                cell = new PdfPCell(new Phrase("Tax Amount : " + lblTax.Text, normalFont1));
+                cell = new PdfPCell(new Phrase("Tax Amount : " + lblTax.Text, boldFont));
                 cell.BorderWidth = 0;
                 cell.BorderColor = BaseColor.DARK_GRAY;
                 cell.HorizontalAlignment = Element.ALIGN_RIGHT;
@@ -224,7 +224,7 @@ namespace ElroTix
                 cell.BorderColor = BaseColor.DARK_GRAY;
                 cell.HorizontalAlignment = Element.ALIGN_LEFT;
                 itemDet.AddCell(cell);
-                cell = new PdfPCell(new Phrase("Discount Amount : " + txtbTtlDsc.Text, normalFont1));
+                cell = new PdfPCell(new Phrase("Discount Amount : " + txtbTtlDsc.Text, boldFont));
                 cell.BorderWidth = 0;
                 cell.BorderColor = BaseColor.DARK_GRAY;
                 cell.HorizontalAlignment = Element.ALIGN_RIGHT;
@@ -235,17 +235,17 @@ namespace ElroTix
                 cell.BorderColor = BaseColor.DARK_GRAY;
                 cell.HorizontalAlignment = Element.ALIGN_LEFT;
                 itemDet.AddCell(cell);
-                cell = new PdfPCell(new Phrase("NET Amount : " + lblGdTotal.Text, normalFont1));
+                cell = new PdfPCell(new Phrase("NET Amount : " + lblGdTotal.Text, boldFont));
                 cell.BorderWidth = 0;
                 cell.BorderColor = BaseColor.DARK_GRAY;
                 cell.HorizontalAlignment = Element.ALIGN_RIGHT;
                 itemDet.AddCell(cell);
-                cell = new PdfPCell(new Phrase("Paid Amount : " + paidAmnt, normalFont1));
+                cell = new PdfPCell(new Phrase("Paid Amount : " + paidAmnt, boldFont));
                 cell.BorderWidth = 0;
                 cell.BorderColor = BaseColor.DARK_GRAY;
                 cell.HorizontalAlignment = Element.ALIGN_LEFT;
                 itemDet.AddCell(cell);
-                cell = new PdfPCell(new Phrase("Due Amount : " + dueAmnt, normalFont1));
+                cell = new PdfPCell(new Phrase("Due Amount : " + dueAmnt, boldFont));
                 cell.BorderWidth = 0;
                 cell.BorderColor = BaseColor.DARK_GRAY;
                 cell.HorizontalAlignment = Element.ALIGN_LEFT;
