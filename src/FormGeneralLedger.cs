@@ -161,9 +161,8 @@ namespace ElroTix
                     // count numbers printed rows, not sales. Each sale gives a sale row and a
                     // payment row, so the first sale takes 1 and 2 and the second takes 3 and 4.
                     int count = 1;
-                    // amount totals the Debit column (grandTotal) and amount1 totals the Credit
-                    // column (paidAmnt).
-                    double amount = 0, amount1 = 0;
+                    // The Debit column adds up grandTotal and the Credit column paidAmnt.
+                    double debitTotal = 0, creditTotal = 0;
                     PdfPTable subtable = new PdfPTable(7);
                     subtable.TotalWidth = 575f;
                     while (dr.Read())
@@ -248,8 +247,8 @@ namespace ElroTix
                         subtable.AddCell(cell);
                         // The conversion uses the current culture. An empty or non-numeric value
                         // throws here, and the report is not finished.
-                        amount += Convert.ToDouble(dr["grandTotal"].ToString());
-                        amount1 += Convert.ToDouble(dr["paidAmnt"].ToString());
+                        debitTotal += Convert.ToDouble(dr["grandTotal"].ToString());
+                        creditTotal += Convert.ToDouble(dr["paidAmnt"].ToString());
                         count++;
                     }
                     cell = new PdfPCell(subtable);
@@ -268,12 +267,12 @@ namespace ElroTix
                     cell.BorderColor = BaseColor.DARK_GRAY;
                     cell.HorizontalAlignment = Element.ALIGN_RIGHT;
                     subtable.AddCell(cell);
-                    cell = new PdfPCell(new Phrase(amount.ToString(), totalFont));
+                    cell = new PdfPCell(new Phrase(debitTotal.ToString(), totalFont));
                     cell.BorderWidth = 0f;
                     cell.BorderColor = BaseColor.DARK_GRAY;
                     cell.HorizontalAlignment = Element.ALIGN_CENTER;
                     subtable.AddCell(cell);
-                    cell = new PdfPCell(new Phrase(amount1.ToString(), totalFont));
+                    cell = new PdfPCell(new Phrase(creditTotal.ToString(), totalFont));
                     cell.BorderWidth = 0f;
                     cell.BorderColor = BaseColor.DARK_GRAY;
                     cell.HorizontalAlignment = Element.ALIGN_CENTER;
@@ -285,7 +284,7 @@ namespace ElroTix
                     subtable.AddCell(cell);
                     // Closing balance is debit minus credit. For example, sales of 1500 and
                     // payments of 1200 give 300.
-                    cell = new PdfPCell(new Phrase((amount - amount1).ToString(), totalFont));
+                    cell = new PdfPCell(new Phrase((debitTotal - creditTotal).ToString(), totalFont));
                     cell.BorderWidth = 0f;
                     cell.BorderColor = BaseColor.DARK_GRAY;
                     cell.HorizontalAlignment = Element.ALIGN_CENTER;
@@ -325,14 +324,14 @@ namespace ElroTix
             if (CheckProductStatus.licenseType == "Demo")
             {
                 string filename = Path.GetFileName(pdfPath);
-                string imgoutFile = pdfPath.Replace(filename, "pdfWaterMark.pdf");
-                File.Move(pdfPath, imgoutFile);
-                byte[] ByteAry = File.ReadAllBytes(imgoutFile);
+                string tempFile = pdfPath.Replace(filename, "pdfWaterMark.pdf");
+                File.Move(pdfPath, tempFile);
+                byte[] ByteAry = File.ReadAllBytes(tempFile);
                 // The watermark font is embedded with Identity-H encoding, unlike the report
                 // fonts.
                 BaseFont baseFont = BaseFont.CreateFont("c:/windows/Fonts/arial.ttf", BaseFont.IDENTITY_H, BaseFont.EMBEDDED);
                 System.IO.File.WriteAllBytes(pdfPath, AddWatermark(ByteAry, baseFont));
-                File.Delete(imgoutFile);
+                File.Delete(tempFile);
             }
             webBrowser1.Navigate(pdfPath);
         }

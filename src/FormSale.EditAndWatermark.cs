@@ -26,8 +26,8 @@ namespace ElroTix
             txtbSaleRate.Text = dgvSales.CurrentRow.Cells[3].Value.ToString();
             txtbDiscount.Text = dgvSales.CurrentRow.Cells[6].Value.ToString();
             txtbGstpercent.Text = dgvSales.CurrentRow.Cells[7].Value.ToString();
-            int RQty = Convert.ToInt32(dgvSales.CurrentRow.Cells[12].Value.ToString());
-            int cQty = Convert.ToInt32(dgvSales.CurrentRow.Cells[13].Value.ToString());
+            int wholeQty = Convert.ToInt32(dgvSales.CurrentRow.Cells[12].Value.ToString());
+            int retailQty = Convert.ToInt32(dgvSales.CurrentRow.Cells[13].Value.ToString());
 
             int unitQty = 1;
             int pQty = 0;
@@ -170,8 +170,8 @@ namespace ElroTix
             }
             dr.Close();
             // Current stock is the quantity from cell 12 plus the parsed pack count.
-            txtbCurrentStock.Text =(RQty + pQty).ToString();
-            txtbRetailStock.Text = cQty.ToString();
+            txtbCurrentStock.Text =(wholeQty + pQty).ToString();
+            txtbRetailStock.Text = retailQty.ToString();
             txtbProdQuan.Text = pQty.ToString();
             txtbRtlQty.Text = rQty.ToString();
             // A unit of 1 leaves nothing to split, so retail entry is disabled.

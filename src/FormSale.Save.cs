@@ -389,17 +389,17 @@ namespace ElroTix
                     // The receipt's due is what stays unpaid of the new grand total.
                     paidDue = (Convert.ToDouble(lblGdTotal.Text) - Convert.ToDouble(payAmount)).ToString("0.00");
 
-                    string stockIds = "";
+                    string rowStockId = "";
                     SQLiteCommand sql1 = connection.CreateCommand();
                     // For each grid row, an existing salesDetails row with this invoice and stock
                     // id is updated, and an item added during the edit gets a new row.
                     foreach (DataGridViewRow dgvr in dgvSales.Rows)
                     {
-                        stockIds = dgvr.Cells[15].Value.ToString();
+                        rowStockId = dgvr.Cells[15].Value.ToString();
                         sql1 = connection.CreateCommand();
                         sql1.CommandText = "select * from salesDetails where saleId=@saleId and stockId=@stockId";
                         sql1.Parameters.AddWithValue("@saleId", txtbInvoice.Text);
-                        sql1.Parameters.AddWithValue("@stockId", stockIds);
+                        sql1.Parameters.AddWithValue("@stockId", rowStockId);
                         sdr = sql1.ExecuteReader();
                         if (sdr.HasRows == true)
                         {
@@ -411,14 +411,14 @@ namespace ElroTix
                             sql.Parameters.AddWithValue("@dscPercent", dgvr.Cells[6].Value.ToString());
                             sql.Parameters.AddWithValue("@taxIds", dgvr.Cells[11].Value.ToString());
                             sql.Parameters.AddWithValue("@saleId", txtbInvoice.Text);
-                            sql.Parameters.AddWithValue("@stockId", stockIds);
+                            sql.Parameters.AddWithValue("@stockId", rowStockId);
                             sql.ExecuteNonQuery();
 
                             sqls = "update stockDetails set itemStock=@itemStock,rtlStock=@rtlStock where stockId=@stockId";
                             sql.CommandText = sqls;
                             sql.Parameters.AddWithValue("@itemStock", dgvr.Cells[12].Value.ToString());
                             sql.Parameters.AddWithValue("@rtlStock", dgvr.Cells[13].Value.ToString());
-                            sql.Parameters.AddWithValue("@stockId", stockIds);
+                            sql.Parameters.AddWithValue("@stockId", rowStockId);
                             sql.ExecuteNonQuery();
                         }
                         else
@@ -437,32 +437,32 @@ namespace ElroTix
                             sql.CommandText = sqls;
                             sql.Parameters.AddWithValue("@itemStock", dgvr.Cells[12].Value.ToString());
                             sql.Parameters.AddWithValue("@rtlStock", dgvr.Cells[13].Value.ToString());
-                            sql.Parameters.AddWithValue("@stockId", stockIds);
+                            sql.Parameters.AddWithValue("@stockId", rowStockId);
                             sql.ExecuteNonQuery();
                         }
                         sdr.Close();
                     }
 
                     //if delete multiple row at same time
-                    string[] spLitS;
+                    string[] stockParts;
                     // Each entry in deletedStockIds holds three parts joined by '$': the stock id,
                     // then the itemStock and rtlStock values to write back once the row leaves the
                     // invoice. An entry with fewer than three parts throws
                     // IndexOutOfRangeException here.
                     foreach (string deleteStock in deletedStockIds)
                     {
-                        spLitS = deleteStock.Split('$');
+                        stockParts = deleteStock.Split('$');
                         sqls = "delete from salesDetails where saleId=@saleId and stockId=@stockId";
                         sql.CommandText = sqls;
                         sql.Parameters.AddWithValue("@saleId", txtbInvoice.Text);
-                        sql.Parameters.AddWithValue("@stockId", spLitS[0]);
+                        sql.Parameters.AddWithValue("@stockId", stockParts[0]);
                         sql.ExecuteNonQuery();
 
                         sqls = "update stockDetails set itemStock=@itemStock,rtlStock=@rtlStock where stockId=@stockId";
                         sql.CommandText = sqls;
-                        sql.Parameters.AddWithValue("@itemStock", spLitS[1]);
-                        sql.Parameters.AddWithValue("@rtlStock", spLitS[2]);
-                        sql.Parameters.AddWithValue("@stockId", spLitS[0]);
+                        sql.Parameters.AddWithValue("@itemStock", stockParts[1]);
+                        sql.Parameters.AddWithValue("@rtlStock", stockParts[2]);
+                        sql.Parameters.AddWithValue("@stockId", stockParts[0]);
                         sql.ExecuteNonQuery();
                     }
                     // The list is cleared so the next edit does not replay these deletions.
